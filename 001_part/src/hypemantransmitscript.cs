@@ -1,0 +1,28 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class hypemantransmitscript : UnityEngine.MonoBehaviour {
+    
+    public hypemantransmitscript()
+    {
+        // Unity applies serialized field values after construction, so a saved inspector value
+        // overrides this.
+        canrestore = 1;
+    }
+    
+    static hypemantransmitscript()
+    {
+    }
+    
+    public virtual void Start()
+    {
+    }
+    
+    public virtual void Update()
+    {
+    }
+    
+    public virtual void Main()
+    {
+    }
+}

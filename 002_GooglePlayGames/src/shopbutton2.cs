@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class shopbutton2 : MonoBehaviour {
+	public Inappcontroller inappcontroller;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnMouseDown(){
+
+		// Starts the purchase of the level product.
+		inappcontroller.shop.PurchaseProduct("com.lantavan.hypeman.inapp.level");
+
+
+		
+
+	}
+}

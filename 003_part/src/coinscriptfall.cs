@@ -1,0 +1,66 @@
+using UnityEngine;
+
+[System.Serializable]
+public class coinscriptfall : MonoBehaviour {
+
+	public GameObject hypeman;
+	public hypemanscript hypemanscript;
+	public GameObject coinscore;
+	public coinscore coinscorescript;
+    public GameObject coinsfx1;
+    public AudioSource coinsfx;
+	public float storey ;
+	public float storex;
+	public int speed = 10;
+	public int yswitch =1;
+	public int xswitch =1;
+    public int size =3;
+	public int flipswitch = 0;
+	public float store_ultim;
+
+	// Use this for initialization
+	public virtual void  Start (){
+		
+		
+		
+		
+		
+	coinscore = GameObject.Find("coinscore");
+		coinscorescript = coinscore.GetComponent<coinscore>();
+		
+		hypeman = GameObject.FindWithTag("player");
+		coinsfx1 = GameObject.Find("coinsfx");
+		coinsfx = coinsfx1.GetComponent<AudioSource>();
+		hypemanscript = hypeman.GetComponent<hypemanscript>();
+		
+		
+		
+		// Spawns level with the player, then rises at 10 units per second.
+		var sfdljdfa = hypeman.transform.position.y ;
+		Vector3 ijikiki = transform.position;
+		ijikiki.y = sfdljdfa;
+		transform.position = ijikiki;
+		
+	   storex = hypeman.transform.position.x + 0.35f;
+		storey = hypeman.transform.position.y + 1.1f;
+		store_ultim = transform.position.y;
+		
+}
+	
+	public virtual void  Update (){
+	float variableff;
+		variableff = ( transform.position.y)+((10)*Time.deltaTime);
+		Vector3 fpfp1 = transform.position;
+		fpfp1.y = variableff;
+		transform.position = fpfp1;
+		// After rising 3 units, e.g. from y=2 to y=5, it plays the sound and takes one coin off
+		// the score.
+		if (transform.position.y	 >= store_ultim + 3)
+		{
+		coinsfx.Play();
+		global::coinscore.a--;
+			Object.Destroy (gameObject);			
+	
+		}
+	}
+}
