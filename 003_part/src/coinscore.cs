@@ -5,6 +5,7 @@ using UnityEngine.UI;
 public class coinscore : MonoBehaviour {
 	[System.NonSerialized]
 	public static int a;
+	public static int coinscore_value { get { return a; } set { a = value; } }
 	public int loadcoins;
 	public int oldcoins;
 	public GameObject gamecamera;
