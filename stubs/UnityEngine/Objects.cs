@@ -7,8 +7,16 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name { get; set; }
+		string objectName;
 		internal bool destroyed;
+
+		// A component goes by the name of its object.
+		public string name
+		{
+			get { return this is Component c ? c.gameObject.name : objectName; }
+			set { if (this is Component c) c.gameObject.name = value; else objectName = value; }
+		}
+
 		internal virtual bool dead { get { return destroyed; } }
 
 		// As in Unity, a destroyed object compares equal to null.
@@ -132,6 +140,7 @@ namespace UnityEngine
 
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
+		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 	}
 
 	public class Behaviour : Component

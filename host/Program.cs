@@ -1,0 +1,13 @@
+using System;
+
+// Starts the game and plays the commands read from standard input, one per line.
+int prefs = Array.IndexOf(args, "--prefs");
+var game = new Game(prefs >= 0 ? args[prefs + 1] : "player.prefs");
+game.Launch();
+string line;
+while ((line = Console.ReadLine()) != null)
+{
+	Console.WriteLine("> " + line);
+	if (!game.Run(line)) break;
+}
+game.Quit();

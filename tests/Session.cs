@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// A game started by the host, with PlayerPrefs in a file of its own.
+public abstract class Session : IDisposable
+{
+	protected readonly string prefs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
+	protected readonly Game game;
+
+	protected Session()
+	{
+		game = new Game(prefs);
+	}
+
+	// Saved progress, written before the game starts.
+	protected void Saved(params (string key, int value)[] values)
+	{
+		File.WriteAllLines(prefs, values.Select(v => v.key + "=" + v.value));
+	}
+
+	// Main as a returning player sees it: no camera pan, the menu up after a frame.
+	protected void Menu()
+	{
+		GOD.firstgame = 1;
+		game.LoadScene("Main");
+		game.Wait(1);
+	}
+
+	protected void Run(params string[] commands)
+	{
+		foreach (string command in commands) game.Run(command);
+	}
+
+	protected static T Get<T>(string name) { return Game.Script<T>(name); }
+
+	protected static GameObject Find(string name) { return Game.Named(name); }
+
+	protected static int Saved(string key) { return PlayerPrefs.GetInt(key, -1); }
+
+	public void Dispose()
+	{
+		File.Delete(prefs);
+		Assert.Empty(Engine.errors);
+	}
+}
