@@ -169,9 +169,11 @@ static class Scenes
 		};
 		for (int n = 1; n <= 47; n++)
 		{
-			string hazard = hazards[n % hazards.Length];
-			var pieces = new List<GameObject> { Floor(0), Piece("coin", null, 4, 2, typeof(coinscript)), Piece(hazard, hazard == "drill" ? null : hazard, 8, 0.8f, hazardScripts[n % hazards.Length]) };
-			if (n == 1) pieces.Add(Piece("endsphere2", null, 12, 1, typeof(endspherescript2)));
+			// The first segment, always spawned first, holds every kind of piece.
+			var pieces = new List<GameObject> { Floor(0), Piece("coin", null, 4, 2, typeof(coinscript)) };
+			for (int h = 0; h < hazards.Length; h++)
+				if (n == 1 || h == n % hazards.Length) pieces.Add(Piece(hazards[h], hazards[h] == "drill" ? null : hazards[h], 6 + h, 0.8f, hazardScripts[h]));
+			if (n == 1) pieces.Add(Piece("endsphere2", null, 14, 1, typeof(endspherescript2)));
 			Template("level" + n, pieces.ToArray()).AddComponent<level1_script>();
 		}
 		Template("level0", Floor(0));

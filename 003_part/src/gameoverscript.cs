@@ -26,9 +26,9 @@ public class gameoverscript : MonoBehaviour
 			}
 
 
-		// An overshoot below 60 is clamped back to 60, and gameoverarrived is raised on every
-		// frame while it rests there.
-		if (this.GetComponent<RectTransform>().anchoredPosition.y < 60)
+		// Landing on 60, or an overshoot below it clamped back to 60, raises gameoverarrived on
+		// every frame while it rests there.
+		if (this.GetComponent<RectTransform>().anchoredPosition.y <= 60)
 			{
 			hypemantransmitscript.gameoverarrived = 1;
 			this.GetComponent<RectTransform>().anchoredPosition = new Vector2 (this.GetComponent<RectTransform>().anchoredPosition.x, 60);

@@ -11,9 +11,10 @@ namespace GooglePlayGames
 	{
 		public static bool DebugLogEnabled { get; set; }
 
-		internal readonly Dictionary<string, double> achievements = new Dictionary<string, double>();
-		internal readonly List<Score> scores = new List<Score>();
-		internal int leaderboardShown, achievementsShown;
+		// The service's record, which outlives each activation of the platform.
+		internal static Dictionary<string, double> achievements = new Dictionary<string, double>();
+		internal static List<Score> scores = new List<Score>();
+		internal static int leaderboardShown, achievementsShown;
 
 		public static PlayGamesPlatform Activate()
 		{
