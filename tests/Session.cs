@@ -38,7 +38,22 @@ public abstract class Session : IDisposable
 
 	protected static T Get<T>(string name) { return Game.Script<T>(name); }
 
+	protected static hypemanscript Player { get { return Get<hypemanscript>("hypeman"); } }
+	protected static intromenuscript MenuScript { get { return Get<intromenuscript>("intromenu"); } }
+	protected static hypemantransmitscript Transmit { get { return Get<hypemantransmitscript>("hypemantransmit"); } }
+	protected static string Text(string name) { return Get<UnityEngine.UI.Text>(name).text; }
+	protected static string Sprite(string name) { return Get<SpriteRenderer>(name).sprite.name; }
+
+	// From the first menu up to a story level, one rise of 15 units at a time.
+	protected void Story(int level)
+	{
+		Run("click banner1", "wait 2");
+		for (int i = 1; i < level; i++) Run("click banner2_up", "wait 2");
+	}
+
 	protected static GameObject Find(string name) { return Game.Named(name); }
+
+	protected static double Y(string name) { return System.Math.Round(Find(name).transform.position.y, 2); }
 
 	protected static int Saved(string key) { return PlayerPrefs.GetInt(key, -1); }
 
