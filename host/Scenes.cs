@@ -155,10 +155,10 @@ static class Scenes
 
 	static void MainTemplates()
 	{
-		Template("Ghost", Make("Ghost", true, typeof(ghostscript)));
-		Template("Coin", Make("Coin", true, typeof(coinscriptfall)));
-		Template("shopCoin", Make("Coin", true, typeof(coininappscript)));
-		Template("blockbreak", Piece("blockbreak", "blockbreak", 0, 0, typeof(breakyblocktileswap1), typeof(break_force_test)),
+		Template(Make("Ghost", true, typeof(ghostscript)));
+		Template(Make("Coin", true, typeof(coinscriptfall)));
+		Template(Make("Coin", true, typeof(coininappscript)), "shopCoin");
+		Template(Piece("blockbreak", "blockbreak", 0, 0, typeof(breakyblocktileswap1), typeof(break_force_test)),
 			Piece("blockbreak2", "blockbreak", 0.4f, 0, typeof(breakyblocktileswap2), typeof(break_force_test)),
 			Piece("blockbreak3", "blockbreak", 0.8f, 0, typeof(breakyblocktileswap3), typeof(break_force_test)));
 		string[] hazards = { "block", "spike", "spiketop", "spikebottom", "spikenice", "spikesupple", "drill" };
@@ -170,44 +170,50 @@ static class Scenes
 		for (int n = 1; n <= 47; n++)
 		{
 			// The first segment, always spawned first, holds every kind of piece.
-			var pieces = new List<GameObject> { Floor(0), Piece("coin", null, 4, 2, typeof(coinscript)) };
+			var pieces = new List<GameObject> { Floor("floor", 0), Piece("coin", null, 4, 2, typeof(coinscript)) };
 			for (int h = 0; h < hazards.Length; h++)
 				if (n == 1 || h == n % hazards.Length) pieces.Add(Piece(hazards[h], hazards[h] == "drill" ? null : hazards[h], 6 + h, 0.8f, hazardScripts[h]));
 			if (n == 1) pieces.Add(Piece("endsphere2", null, 14, 1, typeof(endspherescript2)));
-			Template("level" + n, pieces.ToArray()).AddComponent<level1_script>();
+			DrillSegment(Make("level" + n, true, typeof(level1_script)), pieces);
 		}
-		Template("level0", Floor(0));
-		Template("level0_0", Floor(0));
-		Template("levelstairs", Floor(0), Floor(8)).AddComponent<level1_script>();
-		Template("levelstairs_prelude", Floor(0)).AddComponent<level1_script>();
-		Template("levelsupplement", Piece("water", "floor", 0, -1, typeof(waterscript)));
-		GameObject drill = Piece("actualdrill", null, 8, 1, typeof(actualdrillscript));
-		GameObject drillLevel = Template("level0drill", Floor(0), drill);
-		drillLevel.AddComponent<level1_script>();
-		level1script_extra extra = drillLevel.AddComponent<level1script_extra>();
-		extra.drill = drill;
-		extra.drillscript = drill.GetComponent<actualdrillscript>();
-		Template("levelbg", Piece("flower", null, 0, 0, typeof(flowerscript), typeof(bgtile_cleanup)));
-		Template("levelbg2", Piece("sign", null, 0, 0, typeof(signscript), typeof(bgtile_cleanup)));
-		Template("levelbg3", Piece("props", null, 0, 0, typeof(generic_props), typeof(cleanuptiles)));
+		Template(Floor("level0", 0));
+		Template(Floor("level0_0", 0));
+		Template(Make("levelstairs", true, typeof(level1_script)), Floor("floor", 0), Floor("floor", 8));
+		Template(Floor("levelstairs_prelude", 0)).AddComponent<level1_script>();
+		Template(Piece("levelsupplement", "floor", 0, -1, typeof(waterscript)));
+		DrillSegment(Make("level0drill", true, typeof(level1_script)), new List<GameObject> { Floor("floor", 0) });
+		Template(Piece("levelbg", null, 0, 0, typeof(flowerscript), typeof(bgtile_cleanup)));
+		Template(Piece("levelbg2", null, 0, 0, typeof(signscript), typeof(bgtile_cleanup)));
+		Template(Piece("levelbg3", null, 0, 0, typeof(generic_props), typeof(cleanuptiles)));
 		for (int n = 1; n <= 5; n++)
 		{
 			var pieces = new List<GameObject>
 			{
-				Floor(0), Piece("coin", null, 20, 2, typeof(coinscript)), Piece("block", "block", 40, 0.8f, typeof(blockscript)),
+				Floor("floor", 0), Piece("coin", null, 20, 2, typeof(coinscript)), Piece("block", "block", 40, 0.8f, typeof(blockscript)),
 				Piece("spiketop", "spiketop", 60, 0.8f, typeof(spikescript_top)), Piece("actualdrill", null, 80, 1, typeof(actualdrillscript_story)),
 				Piece("endsphere", null, 200, 0.4f, typeof(endspherescript)),
 			};
 			if (n > 1) pieces.Add(Piece("level" + n + "end", "level" + n + "end", 202, 0));
-			Template("storylevel" + n, pieces.ToArray());
+			Template(Make("storylevel" + n, true), pieces.ToArray());
 		}
-		Template("storylevel6", Piece("floor", "floor", 0, -0.6f, typeof(groundscript), typeof(birdspheregroundscript)),
+		Template(Make("storylevel6", true), Piece("floor", "floor", 0, -0.6f, typeof(groundscript), typeof(birdspheregroundscript)),
 			Piece("birdsphere", null, 215, 0.4f, typeof(endspherescript_bird)));
-		Template("storylevel1_end", Piece("storylevel1_end", "level1end", 0, 0, typeof(story_level_script), typeof(level1_end_script)));
-		Template("storylevelbird_end", Piece("storylevelbird_end", null, 0, 0, typeof(levelbird_end_script)));
+		Template(Piece("storylevel1_end", "level1end", 0, 0, typeof(story_level_script), typeof(level1_end_script)));
+		Template(Piece("storylevelbird_end", null, 0, 0, typeof(levelbird_end_script)));
 	}
 
-	static GameObject Floor(float x) { return Piece("floor", "floor", x, -0.6f, typeof(groundscript)); }
+	// A segment whose drill level1script_extra shows on a roll of six.
+	static void DrillSegment(GameObject root, List<GameObject> pieces)
+	{
+		GameObject drill = Piece("actualdrill", null, 12, 1, typeof(actualdrillscript));
+		pieces.Add(drill);
+		Template(root, pieces.ToArray());
+		level1script_extra extra = root.AddComponent<level1script_extra>();
+		extra.drill = drill;
+		extra.drillscript = drill.GetComponent<actualdrillscript>();
+	}
+
+	static GameObject Floor(string name, float x) { return Piece(name, "floor", x, -0.6f, typeof(groundscript)); }
 
 	static GameObject Piece(string name, string tag, float x, float y, params Type[] scripts)
 	{
@@ -216,11 +222,12 @@ static class Scenes
 		return piece;
 	}
 
-	static GameObject Template(string key, params GameObject[] pieces)
+	// A prefab: a root and its pieces, kept under its own name or the key given.
+	static GameObject Template(GameObject root, params GameObject[] pieces) { return Template(root, root.name, pieces); }
+
+	static GameObject Template(GameObject root, string key, params GameObject[] pieces)
 	{
-		GameObject root = pieces.Length == 1 ? pieces[0] : Make(key, true);
-		foreach (GameObject piece in pieces)
-			if (piece != root) piece.transform.SetParent(root.transform);
+		foreach (GameObject piece in pieces) piece.transform.SetParent(root.transform);
 		templates[key] = root;
 		return root;
 	}
