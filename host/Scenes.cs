@@ -120,7 +120,8 @@ static class Scenes
 		Make("sun", typeof(sunscript)).At(4, 3);
 		GameObject birds = Make("storybirds");
 		foreach (string bird in new[] { "bird", "bird2", "bird3", "bird4", "bird5" }) Make(bird).Under(birds);
-		Make("bird6", typeof(bird6script));
+		Make("bird6");
+		Make("bird6sign", typeof(bird6script));
 		Make("birdstatue", typeof(birdstatue)).At(45, 0).GetComponent<Rigidbody2D>().isKinematic = true;
 		Make("music_space", typeof(music_space_script)).SetActive(false);
 		foreach (string hidden in new[] { "music_title", "music_game", "birdmusic", "music_gamebirds", "birdmusic_entrance", "drillmusic",
