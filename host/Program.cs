@@ -7,7 +7,7 @@ game.Launch();
 string line;
 while ((line = Console.ReadLine()) != null)
 {
-	Console.WriteLine("> " + line);
+	if (Console.IsInputRedirected) Console.WriteLine("> " + line);
 	if (!game.Run(line)) break;
 }
 game.Quit();
