@@ -15,6 +15,8 @@ public abstract class Session : IDisposable
 	protected Session()
 	{
 		game = new Game(prefs);
+		// The same rolls every run, so that each test plays the same game.
+		UnityEngine.Random.generator = new System.Random(7);
 	}
 
 	// Saved progress, written before the game starts.

@@ -152,7 +152,8 @@ public class StoryTests : Session
 	{
 		Saved(("tutorialswitch", 2), ("levelunlocked", 6));
 		Menu();
-		Run("click banner2", "wait 9.2", "touch hypeman spike", "wait 0.1");
+		// Under the statue, before the first segment and its spike fall 40 units behind.
+		Run("click banner2", "wait 8.6", "touch hypeman spike", "wait 0.1");
 		Assert.Equal((1, 1, 6), (hypemanscript.birdunlocked, Saved("birdunlocked"), ingame_achievement_script.achievement));
 		Assert.True(Get<AudioSource>("birdspherecrash1").isPlaying);
 		GameObject player = Find("hypeman");
