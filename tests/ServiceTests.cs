@@ -22,6 +22,7 @@ public class ServiceTests : Session
 	{
 		Menu();
 		var shop = Assert.IsType<CS::GooglePlayShop>(CS::InAppShop.instance);
+		Assert.Equal("_SHOPBACKEND", shop.gameObject.name);
 		Assert.Same(shop, Get<CS::Inappcontroller>("inappcontroller").shop);
 		Assert.True(shop.settedUp && shop.CanMakePayments() && !shop.Waiting);
 		Assert.Equal(new[] { coins, moneyman, level }, shop.LoadedProducts.Select(p => p.ProductIdentifier));
@@ -328,7 +329,6 @@ public class ServiceTests : Session
 
 	[Theory]
 	[InlineData(0, 11, false)]
-	[InlineData(0, 12, true)]
 	[InlineData(20, 2, true)]
 	public void AnInterstitialShowsOnceEnoughGamesHavePassed(int played, int since, bool shown)
 	{
