@@ -42,7 +42,8 @@ public sealed class Game
 			if (!go.keep && go.transform.parent == null) Engine.DestroyNow(go);
 		if (name == "Main") Scenes.Main();
 		else Scenes.Intro();
-		foreach (GameObject go in Engine.objects.ToList()) Engine.Wake(go);
+		// Waking an object wakes its children too.
+		foreach (GameObject go in Engine.objects.Where(o => o.transform.parent == null).ToList()) Engine.Wake(go);
 	}
 
 	static IEnumerable<MonoBehaviour> Scripts()

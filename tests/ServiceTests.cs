@@ -97,15 +97,23 @@ public class ServiceTests : Session
 		Assert.Equal(1, registry.characterunlocked4);
 	}
 
+	// What a shop back end tells its listeners, in order.
+	static List<string> Events(CS::AbstractShop shop)
+	{
+		var events = new List<string>();
+		shop.shopReady += items => events.Add("ready " + string.Join(" ", items.Select(i => i.ProductIdentifier + "=" + i.Price)));
+		shop.productConsumed += sku => events.Add("consumed " + sku);
+		shop.productPurchased += (sku, restore) => events.Add("purchased " + sku);
+		shop.purchaseFailed += error => events.Add("failed");
+		return events;
+	}
+
 	[Fact]
 	public void TheEditorShopIsReadyAfterTwoSecondsAndAPurchaseLandsAfterFive()
 	{
 		Menu();
 		var shop = new GameObject("editorshop").AddComponent<CS::EditorShop>();
-		var events = new List<string>();
-		shop.shopReady += items => events.Add("ready " + string.Join(" ", items.Select(i => i.Name + "=" + i.Price)));
-		shop.productConsumed += sku => events.Add("consumed " + sku);
-		shop.productPurchased += (sku, restore) => events.Add("purchased " + sku);
+		List<string> events = Events(shop);
 		shop.StartSetup(new[] { "a", "b" }, new[] { "a" });
 		Run("wait 1.9");
 		Assert.Empty(events);
@@ -126,11 +134,7 @@ public class ServiceTests : Session
 		Store.licences.Add("b");
 		Menu();
 		var shop = new GameObject("wp8shop").AddComponent<CS::WP8Shop>();
-		var events = new List<string>();
-		shop.shopReady += items => events.Add("ready " + string.Join(" ", items.Select(i => i.ProductIdentifier + "=" + i.Price)));
-		shop.productConsumed += sku => events.Add("consumed " + sku);
-		shop.productPurchased += (sku, restore) => events.Add("purchased " + sku);
-		shop.purchaseFailed += error => events.Add("failed");
+		List<string> events = Events(shop);
 		shop.StartSetup(new[] { "a", "b" }, new[] { "a" });
 		shop.PurchaseProduct("a");
 		Store.paying = true;
@@ -274,13 +278,20 @@ public class ServiceTests : Session
 		Assert.Equal(recording == 1, Get<SpriteRenderer>("watchreplaybutton").enabled);
 	}
 
-	// The ad server's list, served on this machine.
-	static string Serve(string body)
+	// A port on this machine that nothing listens on.
+	static int FreePort()
 	{
 		var probe = new TcpListener(IPAddress.Loopback, 0);
 		probe.Start();
 		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
 		probe.Stop();
+		return port;
+	}
+
+	// The ad server's list, served on this machine.
+	static string Serve(string body)
+	{
+		int port = FreePort();
 		var listener = new HttpListener();
 		listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 		listener.Start();
@@ -319,11 +330,7 @@ public class ServiceTests : Session
 	[Fact]
 	public void WithoutTheServerTheDefaultOrderIsUsed()
 	{
-		var probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		var ads = Ads("http://127.0.0.1:" + port + "/adOrder.php?p=android");
+		var ads = Ads("http://127.0.0.1:" + FreePort() + "/adOrder.php?p=android");
 		Assert.Equal(new[] { "admob", "iad" }, ads.orderedAdPlatforms.Select(p => p.id()));
 	}
 
