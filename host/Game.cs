@@ -11,6 +11,9 @@ public sealed class Game
 {
 	public const float Step = 0.02f;
 
+	// Where the ad platform order is fetched from, if not the address in AdController.
+	public string adOrder;
+
 	static readonly Assembly[] assemblies =
 	{
 		typeof(GameObject).Assembly, typeof(hypemantransmitscript).Assembly, typeof(GOD).Assembly, typeof(AdController).Assembly
@@ -40,7 +43,7 @@ public sealed class Game
 	{
 		foreach (GameObject go in Engine.objects.ToList())
 			if (!go.keep && go.transform.parent == null) Engine.DestroyNow(go);
-		if (name == "Main") Scenes.Main();
+		if (name == "Main") Scenes.Main(adOrder);
 		else Scenes.Intro();
 		// Waking an object wakes its children too.
 		foreach (GameObject go in Engine.objects.Where(o => o.transform.parent == null).ToList()) Engine.Wake(go);
@@ -114,6 +117,13 @@ public sealed class Game
 
 	public void Key(KeyCode key) { Press(Screen.width / 2, key, null); }
 
+	// No solver moves a body, so the player puts it where a fall or a push would.
+	public void Move(string name, float x, float y)
+	{
+		Transform moved = Live(name).transform;
+		Frame(() => moved.position = new Vector3(x, y, moved.position.z));
+	}
+
 	// No solver finds contacts, so the player says which two objects meet.
 	public void Touch(string a, string b)
 	{
@@ -180,9 +190,10 @@ public sealed class Game
 				case "tap": Tap(words[1] == "left"); break;
 				case "key": Key(Enum.Parse<KeyCode>(words[1], true)); break;
 				case "touch": Touch(words[1], words[2]); break;
+				case "move": Move(words[1], float.Parse(words[2], CultureInfo.InvariantCulture), float.Parse(words[3], CultureInfo.InvariantCulture)); break;
 				case "show": Console.WriteLine(Show(rest)); break;
 				case "quit": return false;
-				default: Console.WriteLine("commands: wait S, click NAME, tap left|right, key K, touch A B, show NAME, quit"); break;
+				default: Console.WriteLine("commands: wait S, click NAME, tap left|right, key K, touch A B, move NAME X Y, show NAME, quit"); break;
 			}
 		}
 		catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException)

@@ -16,7 +16,7 @@ static class Scenes
 	static readonly Dictionary<string, string> aliases = new Dictionary<string, string>
 	{
 		["gamecamera"] = "Main Camera", ["actualcamera"] = "Main Camera", ["tutorialtext1text"] = "tutorialtext1",
-		["game_music"] = "music_game", ["game_music_object"] = "music_game",
+		["game_music"] = "music", ["game_music_object"] = "music_title",
 		["price01"] = "price01text", ["price02"] = "price02text", ["price03"] = "price03text",
 		["pricemenu"] = "pricemenutext", ["price001"] = "pricemenutext",
 		["ach_banner"] = "achievementbanner", ["ach_text"] = "ach_text_obj", ["inapps.Coin"] = "shopCoin",
@@ -37,7 +37,7 @@ static class Scenes
 		Wire();
 	}
 
-	public static void Main()
+	public static void Main(string adOrder)
 	{
 		templates = new Dictionary<string, GameObject>();
 		MainTemplates();
@@ -45,6 +45,8 @@ static class Scenes
 		Make("Registry", typeof(registry));
 		GameObject hypeman = Make("hypeman", typeof(hypemanscript)).At(-0.5f, 0.4f);
 		hypeman.tag = "player";
+		// The shop closes before the menu reads shoptransmit in the same frame.
+		GameObject shop = Make("shop", typeof(shopscript));
 		GameObject menu = Make("intromenu", typeof(intromenuscript));
 		Make("GOD", typeof(GOD));
 		GameObject camera = Make("Main Camera", typeof(cameraBGscript)).At(-0.5f, -0.8f, -10);
@@ -84,7 +86,6 @@ static class Scenes
 		Make("backbutton", typeof(backbutton)).Under(options);
 		Make("statistics", typeof(statisticscript)).Under(options);
 		Make("statspage").SetActive(false);
-		GameObject shop = Make("shop", typeof(shopscript));
 		shop.SetActive(false);
 		for (int i = 1; i <= 4; i++) Make("tickbox" + i).Under(shop);
 		Make("char1", typeof(menuchar1script)).Under(shop);
@@ -147,6 +148,7 @@ static class Scenes
 		Make("SocialManager", typeof(CS::SocialManager));
 		GameObject ads = Make("AdController", typeof(CS::AdController), typeof(CS::AdMobAdPlatform), typeof(CS::iAdPlatform), typeof(CS::unityxadvertisements));
 		ads.GetComponent<CS::AdController>().defaultPlatformOrder = new[] { "admob", "iad" };
+		if (adOrder != null) ads.GetComponent<CS::AdController>().adOrderUrlAndroid = adOrder;
 		// The store lists the game's three products.
 		GoogleIAB.List(CS::Inappcontroller.coinsSKU, "coins", "0,99 €");
 		GoogleIAB.List(CS::Inappcontroller.levelSKU, "level", "1,99 €");

@@ -16,6 +16,7 @@ public class MenuTests : Session
 		Assert.Equal((1, 1, 1), (MenuScript.menulevel, MenuScript.level, MenuScript.arrivedswitch));
 		Assert.Equal((15.4, 14.2, 10.6), (Y("hypeman"), Y("Main Camera"), Y("level0")));
 		Assert.True(Get<AudioSource>("levelarrives").isPlaying);
+		Assert.Equal(0.2f, Get<AudioSource>("music_space").volume, 0.001f);
 		Assert.Equal(0.5294118f, Get<Camera>("Main Camera").backgroundColor.r);
 		Assert.Equal(new[] { "play", "up", "down" }, new[] { Text("bannertext1"), Text("bannertext2"), Text("bannertext3") });
 		Run("click banner2_up", "wait 2");
@@ -153,9 +154,10 @@ public class MenuTests : Session
 	{
 		Saved(("birdunlocked", 1));
 		Menu();
+		Assert.True(Find("music_space").activeSelf);
 		Run("click banner6", "wait 0.1");
 		Assert.Equal((1, 1), (registry.birds, Saved("birds")));
-		Assert.False(Find("sun").activeSelf || Find("flower1").activeSelf || Find("bigstar").activeSelf || Find("music_title").activeSelf);
+		Assert.False(Find("sun").activeSelf || Find("flower1").activeSelf || Find("bigstar").activeSelf || Find("music_title").activeSelf || Find("music_space").activeSelf);
 		Assert.True(Find("birdmusic").activeSelf && Find("birdspherebigstatues").activeSelf);
 		Assert.False(Find("storybirds").activeSelf || Find("levelbridge").activeSelf || Find("introflower").activeSelf);
 		Run("click banner2", "wait 0.1");
@@ -164,7 +166,7 @@ public class MenuTests : Session
 		Get<Camera>("Main Camera").backgroundColor = new Color(0, 0, 0, 1);
 		Run("click banner6", "wait 0.1");
 		Assert.Equal((0, 0), (registry.birds, Saved("birds")));
-		Assert.True(Find("sun").activeSelf && Find("storybirds").activeSelf && !Find("birdmusic").activeSelf);
+		Assert.True(Find("sun").activeSelf && Find("storybirds").activeSelf && !Find("birdmusic").activeSelf && Find("music_space").activeSelf);
 		Assert.Equal(0.6980392f, Get<Camera>("Main Camera").backgroundColor.r);
 	}
 
@@ -231,10 +233,11 @@ public class MenuTests : Session
 	public void TheShopsOwnButtonTwoClosesItAndBringsTheMenuBack()
 	{
 		Menu();
-		Run("click banner3", "wait 0.1", "click buylevelbanner");
-		Assert.Equal(0, MenuScript.menulevel);
-		Run("wait 0.5");
+		Run("click banner3", "wait 0.5", "click buylevelbanner");
 		Assert.False(Find("shop").activeSelf);
+		Assert.Equal((0, 0), (MenuScript.menulevel, MenuScript.shoptransmit));
 		Assert.Equal(0, Transmit.inapp);
+		Run("wait 0.1", "click banner5", "wait 0.1");
+		Assert.True(Find("options").activeSelf);
 	}
 }

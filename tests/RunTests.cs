@@ -27,7 +27,7 @@ public class RunTests : Session
 		Assert.Equal((2, 1), (Get<GOD>("GOD").gamegoswitch, Player.startswitch));
 		Assert.Equal(12.6f, Get<Rigidbody2D>("hypeman").velocity.y);
 		Assert.True(Get<AudioSource>("jumpsfx").isPlaying);
-		Assert.False(Find("music_title").activeSelf || Find("intromenu").activeSelf);
+		Assert.False(Find("music_title").activeSelf || Find("intromenu").activeSelf || Find("music_space").activeSelf);
 		Assert.True(Find("music_game").activeSelf);
 		Run("wait 4");
 		Assert.Equal(19.5, Math.Round(X("hypeman"), 1));

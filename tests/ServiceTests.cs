@@ -308,11 +308,10 @@ public class ServiceTests : Session
 
 	CS::AdController Ads(string url)
 	{
+		game.adOrder = url;
 		game.LoadScene("Main");
-		var ads = Get<CS::AdController>("AdController");
-		ads.adOrderUrlAndroid = url;
 		Run("wait 0.1");
-		return ads;
+		return Get<CS::AdController>("AdController");
 	}
 
 	[Fact]

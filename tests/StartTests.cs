@@ -15,7 +15,7 @@ public class StartTests : Session
 		Assert.False(Find("intromenu").activeSelf);
 		game.Wait(2);
 		Assert.Equal(Find("hypeman").transform.position.x, camera.position.x);
-		Assert.True(Find("intromenu").activeSelf);
+		Assert.True(Find("intromenu").activeSelf && Find("music_space").activeSelf);
 		Assert.Equal(1, GOD.firstgame);
 		Assert.Equal(3, hypemanscript.levelunlocked);
 		Assert.Equal(250, coinscore.a);

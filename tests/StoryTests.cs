@@ -109,7 +109,7 @@ public class StoryTests : Session
 	}
 
 	[Fact]
-	public void TheRunStopsAtTheEndAndATapUnlocksTheBirdman()
+	public void TheRunStopsAtTheEndATapUnlocksTheBirdmanAndTheFallBelowHeight140ReturnsToMain()
 	{
 		BirdSphere(("coins", 100), ("paidbirdonce", 1));
 		Run("click banner1_play", "wait 41.7");
@@ -118,6 +118,10 @@ public class StoryTests : Session
 		Run("tap left");
 		Assert.Equal((1, 1, 8), (registry.characterunlocked3, Saved("characterunlocked3"), ingame_achievement_script.achievement));
 		Assert.True(Get<BoxCollider2D>("hypeman").isTrigger && Get<AudioSource>("birdspherecrashsfx").isPlaying);
+		Run("move hypeman 200 141", "wait 0.1");
+		Assert.Equal(10, Player.currentlevel);
+		Run("move hypeman 200 100", "wait 0.1");
+		Assert.Equal((1, 0, 7.0), (GOD.afterbird, Player.currentlevel, Y("hypeman")));
 	}
 
 	[Fact]
@@ -135,16 +139,6 @@ public class StoryTests : Session
 		Assert.True(Y("spikewall") < 147);
 		Run("tap left");
 		Assert.Equal((1, 4), (Player.startswitch, Player.birdsetendswitch));
-	}
-
-	[Fact]
-	public void FallingBelowHeight140OnTheBirdSphereReturnsToMain()
-	{
-		BirdSphere(("coins", 100), ("paidbirdonce", 1));
-		Run("click banner1_play", "wait 1");
-		Find("hypeman").transform.position = new Vector3(X("hypeman"), 139, 0);
-		Run("wait 0.1");
-		Assert.Equal((1, 0, 7.0), (GOD.afterbird, Player.currentlevel, Y("hypeman")));
 	}
 
 	[Fact]
