@@ -202,14 +202,18 @@ public class RunTests : Session
 		Assert.Equal((0, 99), (Transmit.buttonsgone, coinscore.a));
 	}
 
-	[Fact]
-	public void ARewardedVideoRevivesThePlayer()
+	[Theory]
+	[InlineData(ShowResult.Finished, 1, 1)]
+	[InlineData(ShowResult.Skipped, 2, 0)]
+	public void ARewardedVideoRevivesThePlayerOnlyWhenWatchedToItsEnd(ShowResult result, int startswitch, int adshows)
 	{
 		Endless();
+		Advertisement.result = result;
 		Run("touch hypeman spike", "wait 3.1", "click buttonscript");
 		Assert.Contains("rewardedVideoZone", Advertisement.shown);
 		Run("wait 1.7");
-		Assert.Equal(1, Player.startswitch);
+		// A skipped video gives the buttons back.
+		Assert.Equal((startswitch, adshows, 0), (Player.startswitch, Get<CS::buttonscript>("buttonscript").adshows, Transmit.buttonsgone));
 	}
 
 	[Fact]

@@ -34,6 +34,7 @@ public class AdController : MonoBehaviour
 	void Start () {
 		if (Instance != null && Instance != this) {
 			Destroy (gameObject);
+			return;
 		}
 		DontDestroyOnLoad (Instance.gameObject);
 		orderedAdPlatforms = new List<AbstractAdPlatform> ();

@@ -75,21 +75,28 @@ public class buttonscript : MonoBehaviour
 
 		void OnMouseDown ()
 		{
-				if (HypemanScript.startswitch == 2 && HypemanScript.godarrived == 1 && HypemanScript.buttonsgone == 0 && adshows == 0 && Advertisement.isReady (null)) {
-						Advertisement.Show ("rewardedVideoZone", new ShowOptions {
-								pause = true,
-								resultCallback = result => {
-										onVideoCompleted ();
-										Debug.Log (result.ToString ());
-								}
-						});
-						
-						Debug.Log ("ads work");
+				if (HypemanScript.startswitch == 2 && HypemanScript.godarrived == 1 && HypemanScript.buttonsgone == 0 && adshows == 0 && Advertisement.isReady ("rewardedVideoZone")) {
 						adshows = 1;
 								
 								HypemanScript.reviving = 1;
 								HypemanScript.buttonsgone = 1;
 						
+						Advertisement.Show ("rewardedVideoZone", new ShowOptions {
+								pause = true,
+								resultCallback = result => {
+										// Only a video watched to its end revives; a skipped or failed one gives the buttons back.
+										if (result == ShowResult.Finished) {
+												onVideoCompleted ();
+										} else {
+												adshows = 0;
+												HypemanScript.reviving = 0;
+												HypemanScript.buttonsgone = 0;
+										}
+										Debug.Log (result.ToString ());
+								}
+						});
+						
+						Debug.Log ("ads work");
 				}
 		}
 

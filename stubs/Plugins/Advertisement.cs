@@ -1,4 +1,4 @@
-// Stand-in for Unity Ads 1.x (UnityEngine.Advertisements): every video shown plays to its end, and what was asked is kept and printed.
+// Stand-in for Unity Ads 1.x (UnityEngine.Advertisements): every video shown plays to its end unless a test's own call says it was skipped, and what was asked is kept and printed.
 using System;
 using System.Collections.Generic;
 
@@ -8,6 +8,7 @@ namespace UnityEngine.Advertisements
 	{
 		internal static string gameId;
 		internal static List<string> shown = new List<string>();
+		internal static ShowResult result = ShowResult.Finished;
 
 		public static bool isSupported { get { return true; } }
 		public static bool allowPrecache { get; set; }
@@ -24,7 +25,7 @@ namespace UnityEngine.Advertisements
 		{
 			shown.Add(zoneId ?? "default");
 			Console.WriteLine("[Ads] shown " + (zoneId ?? "default"));
-			options?.resultCallback?.Invoke(ShowResult.Finished);
+			options?.resultCallback?.Invoke(result);
 		}
 	}
 
