@@ -154,6 +154,10 @@ public class RunTests : Session
 		Assert.Equal(punch ? 1 : 2, Player.startswitch);
 		Assert.Equal(!punch, Find("block").activeSelf);
 		Assert.Equal(punch, GameObject.Find("blockbreak(Clone)") != null);
+		if (!punch) return;
+		// The broken pieces no longer stop the player.
+		Run("touch hypeman blockbreak(Clone)");
+		Assert.Contains((Get<Collider2D>("blockbreak(Clone)"), Get<Collider2D>("hypeman")), Physics2D.ignored);
 	}
 
 	[Fact]
@@ -171,6 +175,17 @@ public class RunTests : Session
 		Assert.Equal(0, Transmit.godarrived);
 		Run("wait 0.2");
 		Assert.Equal(1, Transmit.godarrived);
+		// The final score grows by one point a second, from the text's size of 14.
+		Assert.Equal(17, Get<UnityEngine.UI.Text>("finalfinalscoretext").fontSize);
+	}
+
+	[Fact]
+	public void ADeathJustPastACheckpointPullsTheScoreBackAndRaisesTheReviveHeight()
+	{
+		Endless();
+		Run("wait 36.5", "touch hypeman spikenice");
+		Assert.Equal((2, 9), (Player.startswitch, Get<level_controller_script>("level_controller").levelscore));
+		Assert.Equal(6.79, Y("hypemantransmit"));
 	}
 
 	[Fact]

@@ -92,10 +92,6 @@ public class clouds_script : MonoBehaviour
 		if (hypemanscript.cloudswitch == 1) {
 			
 			myTransform.position = new Vector3 (positionx, myTransform.position.y, myTransform.position.z);
-			
-			// The cloudswitch flag is cleared by the first cloud that reads it, so other clouds
-			// may not see it in the same frame.
-			hypemanscript.cloudswitch = 0;
 		}
 		
 		// While birds is 1 the bird-level tint overrides every other tint.

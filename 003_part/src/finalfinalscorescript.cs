@@ -8,23 +8,25 @@ public class finalfinalscorescript : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 		{
-	
+		fontsize = this.GetComponent<UnityEngine.UI.Text>().fontSize;
 		}
 	
 	// Update is called once per frame
 	public int flipswitch;
 	public int flipswitch2;
 	public GameObject finalscorebanner;
+	// The size is kept as a float, so that the fractions of a frame add up.
+	public float fontsize;
 	void Update () 
 		{
 		// flipswitch 0 means growing and 1 means shrinking; reaching either bound flips direction.
 		if ( this.GetComponent<UnityEngine.UI.Text>().fontSize < 100 && flipswitch == 0)
-			{this.GetComponent<UnityEngine.UI.Text>().fontSize = (int)(this.GetComponent<UnityEngine.UI.Text>().fontSize + 1  * Time.deltaTime);}
+			{fontsize = fontsize + 1  * Time.deltaTime; this.GetComponent<UnityEngine.UI.Text>().fontSize = (int)fontsize;}
 		else
 			{flipswitch = 1;}
                 
 		if ( this.GetComponent<UnityEngine.UI.Text>().fontSize > 60 && flipswitch == 1)
-			{this.GetComponent<UnityEngine.UI.Text>().fontSize = (int)(this.GetComponent<UnityEngine.UI.Text>().fontSize - 1  * Time.deltaTime);}
+			{fontsize = fontsize - 1  * Time.deltaTime; this.GetComponent<UnityEngine.UI.Text>().fontSize = (int)fontsize;}
 		else
 			{flipswitch = 0;}
 			    

@@ -760,6 +760,8 @@ public class hypemanscript : MonoBehaviour
 				GetComponent<Animator>().Play("revive_money");
 			reviveanim = 2;
 		}
+		// The cloudswitch that a revive sets is cleared one frame later, after every cloud has read it.
+		cloudswitch = 0;
 		if (reviveanim == 2)
 		{
 			if (revivetimer < 1.6f)
@@ -903,6 +905,8 @@ public class hypemanscript : MonoBehaviour
 	public virtual void HypemanDie()
 	{
 		GOD.afterlevel = currentlevel;
+		// The checkpoint height below goes by the score at death, before it is pulled back.
+		int diedscore = levelcontroller.levelscore;
 		if (camerascript.elevation == 0)
 		{
 		}
@@ -948,23 +952,23 @@ public class hypemanscript : MonoBehaviour
 		}
 		// These heights are checkpoints 9.6 apart, from 6.79 up to 45.19, one for each band of ten
 		// points.
-		if (levelcontroller.levelscore == 11 || levelcontroller.levelscore == 12)
+		if (diedscore == 11 || diedscore == 12)
 		{
 			hypemantransmit.transform.position = new Vector3(hypemantransmit.transform.position.x, 6.79f, hypemantransmit.transform.position.z);
 		}
-		if (levelcontroller.levelscore == 21 || levelcontroller.levelscore == 22)
+		if (diedscore == 21 || diedscore == 22)
 		{
 			hypemantransmit.transform.position = new Vector3(hypemantransmit.transform.position.x, 16.39f, hypemantransmit.transform.position.z);
 		}
-		if (levelcontroller.levelscore == 31 || levelcontroller.levelscore == 32)
+		if (diedscore == 31 || diedscore == 32)
 		{
 			hypemantransmit.transform.position = new Vector3(hypemantransmit.transform.position.x, 25.99f, hypemantransmit.transform.position.z);
 		}
-		if (levelcontroller.levelscore == 41 || levelcontroller.levelscore == 42)
+		if (diedscore == 41 || diedscore == 42)
 		{
 			hypemantransmit.transform.position = new Vector3(hypemantransmit.transform.position.x, 35.59f, hypemantransmit.transform.position.z);
 		}
-		if (levelcontroller.levelscore == 51 || levelcontroller.levelscore == 52)
+		if (diedscore == 51 || diedscore == 52)
 		{
 			hypemantransmit.transform.position = new Vector3(hypemantransmit.transform.position.x, 45.19f, hypemantransmit.transform.position.z);
 		}
@@ -1124,7 +1128,7 @@ public class hypemanscript : MonoBehaviour
 			}
 			if (coll.gameObject.tag == "blockbreak")
 			{
-				Physics.IgnoreCollision(gameObject.GetComponent<Collider>(), GetComponent<Collider>());
+				Physics2D.IgnoreCollision(coll.collider, GetComponent<Collider2D>());
 			}
 			if (coll.gameObject.tag == "spikesupple")
 			{

@@ -163,7 +163,7 @@ public class level_controller_script : MonoBehaviour
                 // These ifs are not else-chained. Every one that applies calls Random.Range again
                 // and overwrites the last, so the highest passing threshold decides.
                 // Random.Range(int, int) excludes its max: Range(1, 3) gives 1 or 2, and Range(1,
-                // 47) gives 1 to 46.
+                // 48) gives 1 to 47.
                 if (levelscore <= 2)
                     levelspawn = UnityEngine.Random.Range(1, 3);
 
@@ -201,27 +201,27 @@ public class level_controller_script : MonoBehaviour
 
                 if (levelscore > 50)
                 {
-                    levelspawn = UnityEngine.Random.Range(1, 47);
+                    levelspawn = UnityEngine.Random.Range(1, 48);
                     tiles = 5;
                 }
 
                 if (levelscore > 60)
                 {
-                    levelspawn = UnityEngine.Random.Range(1, 47);
+                    levelspawn = UnityEngine.Random.Range(1, 48);
                     tiles = UnityEngine.Random.Range(1, 6);
                 }
 
 
                 if (levelscore > 70)
                 {
-                    levelspawn = UnityEngine.Random.Range(1, 47);
+                    levelspawn = UnityEngine.Random.Range(1, 48);
                     tiles = UnityEngine.Random.Range(1, 6);
                 }
 
 
                 if (levelscore > 80)
                 {
-                    levelspawn = UnityEngine.Random.Range(1, 47);
+                    levelspawn = UnityEngine.Random.Range(1, 48);
                     tiles = UnityEngine.Random.Range(1, 6);
                 }
 
@@ -287,8 +287,8 @@ public class level_controller_script : MonoBehaviour
             // only if the spawn branch has not already run and cleared it.
             gambled = 1;
 
-            // Range(1, 3) yields only 1 or 2.
-            levelbgspawn = UnityEngine.Random.Range(1, 3);
+            // Range(1, 4) yields 1, 2 or 3.
+            levelbgspawn = UnityEngine.Random.Range(1, 4);
 
             // Post-increment 10/20/… and 11/21/… are the steps that spawned the prelude and the
             // stairs. No scenery is added there, so the elevation change stays clear.
@@ -439,10 +439,10 @@ public class level_controller_script : MonoBehaviour
                 levelspawn = UnityEngine.Random.Range(1, 39);
 
             if (levelscore > 50)
-                levelspawn = UnityEngine.Random.Range(1, 47);
+                levelspawn = UnityEngine.Random.Range(1, 48);
 
             if (levelscore > 60)
-                levelspawn = UnityEngine.Random.Range(1, 47);
+                levelspawn = UnityEngine.Random.Range(1, 48);
 
             // gambled is cleared so the reroll runs at most once per step.
             gambled = 0;

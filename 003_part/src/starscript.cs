@@ -63,6 +63,6 @@ public class starscript : MonoBehaviour {
 	
 	public virtual void  OnCollisionStay2D ( Collision2D  coll  ){
 		if (coll.gameObject.tag == "player")
-			Physics.IgnoreCollision(this.gameObject.GetComponent< Collider >(),GetComponent< Collider >());
+			Physics2D.IgnoreCollision(coll.collider, GetComponent< Collider2D >());
 	}
 }

@@ -47,8 +47,8 @@ hypeman.transform.position.x > xxposition+15.9f
 && hypemanscript.currentlevel != 10
 ) {
 xxposition = hypeman.transform.position.x;
-// The integer overload excludes its maximum, so this returns 1 or 2.
-levelbgspawn = UnityEngine.Random.Range(1, 3);
+// The integer overload excludes its maximum, so this returns 1, 2 or 3.
+levelbgspawn = UnityEngine.Random.Range(1, 4);
 if(levelbgspawn == 1) {
 // Placed 3.7 units ahead of the player at the level's height. On level 2 that height is y = 30.
 var bg = Instantiate(levelbg, new Vector3(hypeman.transform.position.x+3.7f, hypemanscript.currentlevel*15, 0), Quaternion.identity);

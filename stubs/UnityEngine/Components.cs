@@ -1,4 +1,6 @@
 // Stand-in for UnityEngine's components that only hold state here: audio, animation, sprites, bodies, colliders, camera and GUIText.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
 	// No sound is made; what a source was told to do is kept.
@@ -61,13 +63,10 @@ namespace UnityEngine
 	{
 	}
 
-	public class Collider : Component
-	{
-	}
-
 	public class Collision2D
 	{
 		public GameObject gameObject { get; }
+		public Collider2D collider { get { return gameObject.GetComponent<Collider2D>(); } }
 
 		internal Collision2D(GameObject other)
 		{
@@ -75,10 +74,12 @@ namespace UnityEngine
 		}
 	}
 
-	public static class Physics
+	public static class Physics2D
 	{
-		// There is no solver whose contacts this could change.
-		public static void IgnoreCollision(Collider collider1, Collider collider2) { }
+		// There is no solver whose contacts this could change; the pairs told to pass through each other are kept.
+		internal static HashSet<(Collider2D, Collider2D)> ignored = new HashSet<(Collider2D, Collider2D)>();
+
+		public static void IgnoreCollision(Collider2D collider1, Collider2D collider2) { ignored.Add((collider1, collider2)); }
 	}
 
 	public class Camera : Behaviour
