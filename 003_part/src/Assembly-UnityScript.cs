@@ -21,21 +21,15 @@ public class extraclouds2 : MonoBehaviour
 		// at any frame rate.
 		if (!(transform.position.x <= -18))
 		{
-			float element = transform.position.x - Time.deltaTime;
-			Vector3 vector = transform.position;
-			float x;
-			vector.x = x = element;
-			Vector3 vector2;
-			transform.position = vector2 = vector;
+			Vector3 position = transform.position;
+			position.x = transform.position.x - Time.deltaTime;
+			transform.position = position;
 		}
 		if (!(transform.position.x >= -18))
 		{
-			int num = 18;
-			Vector3 vector3 = transform.position;
-			float x2;
-			vector3.x = x2 = num;
-			Vector3 vector4;
-			transform.position = vector4 = vector3;
+			Vector3 position = transform.position;
+			position.x = 18;
+			transform.position = position;
 		}
 	}
 
@@ -109,12 +103,9 @@ public class shipscript : MonoBehaviour
 		}
 		if (!(transform.position.y <= storey - 10) && flipswitch == 1)
 		{
-			float element = transform.position.y - 5 * Time.deltaTime;
-			Vector3 vector = transform.position;
-			float y;
-			vector.y = y = element;
-			Vector3 vector2;
-			transform.position = vector2 = vector;
+			Vector3 position = transform.position;
+			position.y = transform.position.y - 5 * Time.deltaTime;
+			transform.position = position;
 		}
 		else if (flipswitch == 1)
 		{
@@ -158,12 +149,9 @@ public class yendorscript : MonoBehaviour
 		// destroyed.
 		if (!(transform.position.x <= storey - 30) && flipswitch == 1)
 		{
-			float element = transform.position.x - 2 * Time.deltaTime;
-			Vector3 vector = transform.position;
-			float x;
-			vector.x = x = element;
-			Vector3 vector2;
-			transform.position = vector2 = vector;
+			Vector3 position = transform.position;
+			position.x = transform.position.x - 2 * Time.deltaTime;
+			transform.position = position;
 		}
 		else if (flipswitch == 1)
 		{
@@ -236,22 +224,16 @@ public class goddudescript : MonoBehaviour
 			// 1 every frame while it stays there.
 			if (!(GetComponent<RectTransform>().anchoredPosition.y <= -145))
 			{
-				float element = GetComponent<RectTransform>().anchoredPosition.y - 100 * Time.deltaTime;
-				Vector2 vector = GetComponent<RectTransform>().anchoredPosition;
-				float y;
-				vector.y = y = element;
-				Vector2 vector2;
-				GetComponent<RectTransform>().anchoredPosition = vector2 = vector;
+				Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+				anchoredPosition.y = GetComponent<RectTransform>().anchoredPosition.y - 100 * Time.deltaTime;
+				GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			}
 			if (!(GetComponent<RectTransform>().anchoredPosition.y >= -145))
 			{
 				hypemantransmitscript.godarrived = 1;
-				int num = -145;
-				Vector2 vector3 = GetComponent<RectTransform>().anchoredPosition;
-				float y2;
-				vector3.y = y2 = num;
-				Vector2 vector4;
-				GetComponent<RectTransform>().anchoredPosition = vector4 = vector3;
+				Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+				anchoredPosition.y = -145;
+				GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 				endypos = transform.position.y;
 				// sfx1 keeps the entrance music to a single start per descent. Only the
 				// resetswitch2 exit clears it.
@@ -275,12 +257,9 @@ public class goddudescript : MonoBehaviour
 		if (resetswitch == 1)
 		{
 			godmusic.Stop();
-			int num2 = 150;
-			Vector2 vector5 = GetComponent<RectTransform>().anchoredPosition;
-			float y3;
-			vector5.y = y3 = num2;
-			Vector2 vector6;
-			GetComponent<RectTransform>().anchoredPosition = vector6 = vector5;
+			Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+			anchoredPosition.y = 150;
+			GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			resetswitch = 0;
 			hypemantransmitscript.godarrived = 0;
 			gameObject.SetActive(false);
@@ -292,21 +271,15 @@ public class goddudescript : MonoBehaviour
 			birdentrancemusic.SetActive(false);
 			if (!(GetComponent<RectTransform>().anchoredPosition.y >= 150))
 			{
-				float element2 = GetComponent<RectTransform>().anchoredPosition.y + 150 * Time.deltaTime;
-				Vector2 vector7 = GetComponent<RectTransform>().anchoredPosition;
-				float y4;
-				vector7.y = y4 = element2;
-				Vector2 vector8;
-				GetComponent<RectTransform>().anchoredPosition = vector8 = vector7;
+				Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+				anchoredPosition.y = GetComponent<RectTransform>().anchoredPosition.y + 150 * Time.deltaTime;
+				GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			}
 			if (!(GetComponent<RectTransform>().anchoredPosition.y <= 150))
 			{
-				int num3 = 150;
-				Vector2 vector9 = GetComponent<RectTransform>().anchoredPosition;
-				float y5;
-				vector9.y = y5 = num3;
-				Vector2 vector10;
-				GetComponent<RectTransform>().anchoredPosition = vector10 = vector9;
+				Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+				anchoredPosition.y = 150;
+				GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 				resetswitch2 = 0;
 				sfx1 = 0;
 				hypemantransmitscript.godarrived = 0;
@@ -353,21 +326,15 @@ public class replaybutton : MonoBehaviour
 		{
 			if (!(GetComponent<RectTransform>().anchoredPosition.x >= 85))
 			{
-				float element = GetComponent<RectTransform>().anchoredPosition.x + 85 * Time.deltaTime;
-				Vector2 vector = GetComponent<RectTransform>().anchoredPosition;
-				float x;
-				vector.x = x = element;
-				Vector2 vector2;
-				GetComponent<RectTransform>().anchoredPosition = vector2 = vector;
+				Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+				anchoredPosition.x = GetComponent<RectTransform>().anchoredPosition.x + 85 * Time.deltaTime;
+				GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			}
 			else
 			{
-				int num = 85;
-				Vector2 vector3 = GetComponent<RectTransform>().anchoredPosition;
-				float x2;
-				vector3.x = x2 = num;
-				Vector2 vector4;
-				GetComponent<RectTransform>().anchoredPosition = vector4 = vector3;
+				Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+				anchoredPosition.x = 85;
+				GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			}
 			GetComponent<SpriteRenderer>().enabled = true;
 		}
@@ -377,12 +344,9 @@ public class replaybutton : MonoBehaviour
 		{
 			showbutton = 0;
 			GetComponent<SpriteRenderer>().enabled = false;
-			int num2 = -85;
-			Vector2 vector5 = GetComponent<RectTransform>().anchoredPosition;
-			float x3;
-			vector5.x = x3 = num2;
-			Vector2 vector6;
-			GetComponent<RectTransform>().anchoredPosition = vector6 = vector5;
+			Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+			anchoredPosition.x = -85;
+			GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 		}
 	}
 
@@ -430,33 +394,24 @@ public class restartbutton : MonoBehaviour
 		{
 			if (!(GetComponent<RectTransform>().anchoredPosition.x >= 70))
 			{
-				float element = GetComponent<RectTransform>().anchoredPosition.x + 70 * Time.deltaTime;
-				Vector2 vector = GetComponent<RectTransform>().anchoredPosition;
-				float x;
-				vector.x = x = element;
-				Vector2 vector2;
-				GetComponent<RectTransform>().anchoredPosition = vector2 = vector;
+				Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+				anchoredPosition.x = GetComponent<RectTransform>().anchoredPosition.x + 70 * Time.deltaTime;
+				GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			}
 			else
 			{
-				int num = 70;
-				Vector2 vector3 = GetComponent<RectTransform>().anchoredPosition;
-				float x2;
-				vector3.x = x2 = num;
-				Vector2 vector4;
-				GetComponent<RectTransform>().anchoredPosition = vector4 = vector3;
+				Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+				anchoredPosition.x = 70;
+				GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			}
 			GetComponent<SpriteRenderer>().enabled = true;
 		}
 		if (hypemanscript.startswitch != 2 || hypemanscript.reviveanim == 2 || hypemanscript.buttonsgone == 1)
 		{
 			GetComponent<SpriteRenderer>().enabled = false;
-			int num2 = -90;
-			Vector2 vector5 = GetComponent<RectTransform>().anchoredPosition;
-			float x3;
-			vector5.x = x3 = num2;
-			Vector2 vector6;
-			GetComponent<RectTransform>().anchoredPosition = vector6 = vector5;
+			Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+			anchoredPosition.x = -90;
+			GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			showbutton = 0;
 		}
 	}
@@ -507,21 +462,15 @@ public class watchreplaybuttonjs : MonoBehaviour
 		{
 			if (!(GetComponent<RectTransform>().anchoredPosition.x >= 150))
 			{
-				float element = GetComponent<RectTransform>().anchoredPosition.x + 122 * Time.deltaTime;
-				Vector2 vector = GetComponent<RectTransform>().anchoredPosition;
-				float x;
-				vector.x = x = element;
-				Vector2 vector2;
-				GetComponent<RectTransform>().anchoredPosition = vector2 = vector;
+				Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+				anchoredPosition.x = GetComponent<RectTransform>().anchoredPosition.x + 122 * Time.deltaTime;
+				GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			}
 			else
 			{
-				int num = 150;
-				Vector2 vector3 = GetComponent<RectTransform>().anchoredPosition;
-				float x2;
-				vector3.x = x2 = num;
-				Vector2 vector4;
-				GetComponent<RectTransform>().anchoredPosition = vector4 = vector3;
+				Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+				anchoredPosition.x = 150;
+				GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			}
 			GetComponent<SpriteRenderer>().enabled = true;
 		}
@@ -530,12 +479,9 @@ public class watchreplaybuttonjs : MonoBehaviour
 		{
 			showbutton = 0;
 			GetComponent<SpriteRenderer>().enabled = false;
-			int num2 = -142;
-			Vector2 vector5 = GetComponent<RectTransform>().anchoredPosition;
-			float x3;
-			vector5.x = x3 = num2;
-			Vector2 vector6;
-			GetComponent<RectTransform>().anchoredPosition = vector6 = vector5;
+			Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+			anchoredPosition.x = -142;
+			GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 		}
 	}
 
@@ -784,8 +730,7 @@ public class shopscript : MonoBehaviour
 			buylevelbanner.SetActive(true);
 			price2.SetActive(true);
 		}
-		bool flag = true;
-		if (soundbutton.activeSelf == flag)
+		if (soundbutton.activeSelf)
 		{
 			soundbutton.SetActive(false);
 		}
@@ -799,7 +744,7 @@ public class shopscript : MonoBehaviour
 		{
 			restorepurchase.SetActive(true);
 		}
-		if (restorepurchase.activeSelf == flag && hypemantransmitscript.canrestore == 0)
+		if (restorepurchase.activeSelf && hypemantransmitscript.canrestore == 0)
 		{
 			restorepurchase.SetActive(false);
 		}
@@ -808,7 +753,7 @@ public class shopscript : MonoBehaviour
 		// input. Otherwise it closes only on a key or click whose x is in the left quarter of the
 		// screen. Screen.width / 4 is integer division, so a 1080-pixel-wide screen gives a limit
 		// of 270.
-		if (timer < 0.5f || shopsetinactive != flag)
+		if (timer < 0.5f || !shopsetinactive)
 		{
 			if (!Input.anyKeyDown)
 			{
@@ -851,41 +796,29 @@ public class achievementbanner : MonoBehaviour
 		// 0.63 s. On a frame where timer is exactly 3, neither branch moves the banner.
 		if (!(GetComponent<RectTransform>().anchoredPosition.y <= -22) && !(timer >= 3))
 		{
-			float element = GetComponent<RectTransform>().anchoredPosition.y - 80 * Time.deltaTime;
-			Vector2 vector = GetComponent<RectTransform>().anchoredPosition;
-			float y;
-			vector.y = y = element;
-			Vector2 vector2;
-			GetComponent<RectTransform>().anchoredPosition = vector2 = vector;
+			Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+			anchoredPosition.y = GetComponent<RectTransform>().anchoredPosition.y - 80 * Time.deltaTime;
+			GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 		}
 		else if (!(timer >= 3))
 		{
-			int num = -22;
-			Vector2 vector3 = GetComponent<RectTransform>().anchoredPosition;
-			float y2;
-			vector3.y = y2 = num;
-			Vector2 vector4;
-			GetComponent<RectTransform>().anchoredPosition = vector4 = vector3;
+			Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+			anchoredPosition.y = -22;
+			GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 		}
 		// This runs only once timer passes 3, so rising never competes with falling in the first
 		// block. The timer never resets, so the banner stays parked at 28 afterwards.
 		if (!(GetComponent<RectTransform>().anchoredPosition.y >= 28) && !(timer <= 3))
 		{
-			float element2 = GetComponent<RectTransform>().anchoredPosition.y + 80 * Time.deltaTime;
-			Vector2 vector5 = GetComponent<RectTransform>().anchoredPosition;
-			float y3;
-			vector5.y = y3 = element2;
-			Vector2 vector6;
-			GetComponent<RectTransform>().anchoredPosition = vector6 = vector5;
+			Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+			anchoredPosition.y = GetComponent<RectTransform>().anchoredPosition.y + 80 * Time.deltaTime;
+			GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 		}
 		else if (!(timer <= 3))
 		{
-			int num2 = 28;
-			Vector2 vector7 = GetComponent<RectTransform>().anchoredPosition;
-			float y4;
-			vector7.y = y4 = num2;
-			Vector2 vector8;
-			GetComponent<RectTransform>().anchoredPosition = vector8 = vector7;
+			Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+			anchoredPosition.y = 28;
+			GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 		}
 	}
 
@@ -907,12 +840,9 @@ public class achievementbannertext : MonoBehaviour
 	{
 		// The text is pinned 4 units below the banner every frame, so it moves with the banner's
 		// drop and rise.
-		float element = achievementbanner.GetComponent<RectTransform>().anchoredPosition.y - 4;
-		Vector2 vector = GetComponent<RectTransform>().anchoredPosition;
-		float y;
-		vector.y = y = element;
-		Vector2 vector2;
-		GetComponent<RectTransform>().anchoredPosition = vector2 = vector;
+		Vector2 anchoredPosition = GetComponent<RectTransform>().anchoredPosition;
+		anchoredPosition.y = achievementbanner.GetComponent<RectTransform>().anchoredPosition.y - 4;
+		GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 	}
 
 	public virtual void Main()

@@ -77,51 +77,39 @@ public class cameraBGscript : MonoBehaviour
 				// With ratiothing at 0.1 the channel moves 0.1 per second. At 60 frames per second
 				// that is about 0.0017 per frame, and a fade from 0.35 down to 0.099 takes about
 				// 2.5 seconds.
-				float a = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.r = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.r = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.r <= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.r = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.r = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.g >= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.g = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.g = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.g <= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.g = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.g = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.b >= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.b = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.b = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.b <= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.b = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.b = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			// The volume only falls, at 0.2 per second with ratiothing 0.1. A step can take it
 			// slightly below zero on the last frame before the check stops it.
@@ -137,51 +125,39 @@ public class cameraBGscript : MonoBehaviour
 		{
 			if (!(myCamera.backgroundColor.r >= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.r + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.r = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.r = myCamera.backgroundColor.r + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.r <= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.r - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.r = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.r = myCamera.backgroundColor.r - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.g >= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.g + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.g = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.g = myCamera.backgroundColor.g + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.g <= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.g - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.g = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.g = myCamera.backgroundColor.g - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.b >= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.b + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.b = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.b = myCamera.backgroundColor.b + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.b <= 0.09901961f)) 
 			{
-				float a = myCamera.backgroundColor.b - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.b = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.b = myCamera.backgroundColor.b - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(birdmusic.volume <= 0)) 
 			{
@@ -194,51 +170,39 @@ public class cameraBGscript : MonoBehaviour
 		{
 			if (!(myCamera.backgroundColor.r >= 0.14901961f))
 			{
-				float a = myCamera.backgroundColor.r + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.r = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.r = myCamera.backgroundColor.r + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.r <= 0.14901961f))
 			{
-				float a = myCamera.backgroundColor.r - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.r = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.r = myCamera.backgroundColor.r - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.g >= 0.14901961f))
 			{
-				float a = myCamera.backgroundColor.g + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.g = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.g = myCamera.backgroundColor.g + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.g <= 0.14901961f))
 			{
-				float a = myCamera.backgroundColor.g - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.g = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.g = myCamera.backgroundColor.g - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.b >= 0.14901961f))
 			{
-				float a = myCamera.backgroundColor.b + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.b = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.b = myCamera.backgroundColor.b + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.b <= 0.14901961f))
 			{
-				float a = myCamera.backgroundColor.b - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.b = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.b = myCamera.backgroundColor.b - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(birdmusic.volume <= 0.3f))
 			{
@@ -255,51 +219,39 @@ public class cameraBGscript : MonoBehaviour
 		{
 			if (!(myCamera.backgroundColor.r >= 0.24901961f))
 			{
-				float a = myCamera.backgroundColor.r + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.r = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.r = myCamera.backgroundColor.r + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.r <= 0.24901961f))
 			{
-				float a = myCamera.backgroundColor.r - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.r = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.r = myCamera.backgroundColor.r - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.g >= 0.24901961f))
 			{
-				float a = myCamera.backgroundColor.g + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.g = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.g = myCamera.backgroundColor.g + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.g <= 0.24901961f))
 			{
-				float a = myCamera.backgroundColor.g - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.g = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.g = myCamera.backgroundColor.g - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.b >= 0.24901961f))
 			{
-				float a = myCamera.backgroundColor.b + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.b = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.b = myCamera.backgroundColor.b + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.b <= 0.24901961f))
 			{
-				float a = myCamera.backgroundColor.b - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.b = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.b = myCamera.backgroundColor.b - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(birdmusic.volume <= 0.6f))
 			{
@@ -316,51 +268,39 @@ public class cameraBGscript : MonoBehaviour
 		{
 			if (!(myCamera.backgroundColor.r >= 0.34901962f))
 			{
-				float a = myCamera.backgroundColor.r + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.r = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.r = myCamera.backgroundColor.r + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.r <= 0.34901962f))
 			{
-				float a = myCamera.backgroundColor.r - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.r = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.r = myCamera.backgroundColor.r - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.g >= 0.34901962f))
 			{
-				float a = myCamera.backgroundColor.g + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.g = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.g = myCamera.backgroundColor.g + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.g <= 0.34901962f))
 			{
-				float a = myCamera.backgroundColor.g - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.g = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.g = myCamera.backgroundColor.g - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.b >= 0.34901962f))
 			{
-				float a = myCamera.backgroundColor.b + ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.b = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.b = myCamera.backgroundColor.b + ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			if (!(myCamera.backgroundColor.b <= 0.34901962f))
 			{
-				float a = myCamera.backgroundColor.b - ratiothing * 0.6f * Time.deltaTime;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num = a;
-				backgroundColor.b = num;
-				Color color = myCamera.backgroundColor = backgroundColor;
+				backgroundColor.b = myCamera.backgroundColor.b - ratiothing * 0.6f * Time.deltaTime;
+				myCamera.backgroundColor = backgroundColor;
 			}
 			// The volume here moves at 1 per second, not ratiothing * 2. From 0.6 it reaches 1 in
 			// about 0.4 seconds.
@@ -387,11 +327,9 @@ public class cameraBGscript : MonoBehaviour
 
 			// The rise is 2 units per second up to ystore + 9.6, so a full rise takes 4.8 seconds.
 			if (!(transform.position.y >= ystore + 9.6f)) {
-				float y = transform.position.y;
 				Vector3 position = transform.position;
-				float num = y + 2.0f * Time.deltaTime;
-				position.y = num;
-				Vector3 vector = transform.position = position;
+				position.y = transform.position.y + 2.0f * Time.deltaTime;
+				transform.position = position;
 
 			}
 		}
@@ -401,11 +339,9 @@ public class cameraBGscript : MonoBehaviour
 		// if no rise has happened yet.
 		if(elevation == 2 && transform.position.y > ystore + 9.6f || elevation == -1)
 		{
-			float y = ystore + 9.6f;
 			Vector3 position = transform.position;
-			float num = y;
-			position.y = num;
-			Vector3 vector = transform.position = position;
+			position.y = ystore + 9.6f;
+			transform.position = position;
 			// Leaving elevation at 0 stops both blocks from running again. switchchange = 1 is set
 			// only here, when the camera has finished rising.
 			elevation = 0;
@@ -433,116 +369,80 @@ public class cameraBGscript : MonoBehaviour
 				// bgswitch to -1 makes each case apply only once.
 				if (bgswitch == 0) 
 				{
-					float num = 0.6980392f;
 					Color color = myCamera.backgroundColor;
-					float num2 = num;
-					color.r = num2;
-					Color backgroundColor = myCamera.backgroundColor = color;
-					float num3 = 0.854902f;
+					color.r = 0.6980392f;
+					myCamera.backgroundColor = color;
 					Color color2 = myCamera.backgroundColor;
-					float num4 = num3;
-					color2.g = num4;
-					Color backgroundColor2 = myCamera.backgroundColor = color2;
-					float num5 = 0.9254903f;
+					color2.g = 0.854902f;
+					myCamera.backgroundColor = color2;
 					Color color3 = myCamera.backgroundColor;
-					float num6 = num5;
-					color3.b = num6;
-					Color backgroundColor3 = myCamera.backgroundColor = color3;
+					color3.b = 0.9254903f;
+					myCamera.backgroundColor = color3;
 					bgswitch = -1;
 				}
 				if (bgswitch == 1) 
 				{
-					float num = 0.5294118f;
 					Color color = myCamera.backgroundColor;
-					float num2 = num;
-					color.r = num2;
-					Color backgroundColor = myCamera.backgroundColor = color;
-					float num3 = 0.8117647f;
+					color.r = 0.5294118f;
+					myCamera.backgroundColor = color;
 					Color color2 = myCamera.backgroundColor;
-					float num4 = num3;
-					color2.g = num4;
-					Color backgroundColor2 = myCamera.backgroundColor = color2;
-					float num5 = 0.93333334f;
+					color2.g = 0.8117647f;
+					myCamera.backgroundColor = color2;
 					Color color3 = myCamera.backgroundColor;
-					float num6 = num5;
-					color3.b = num6;
-					Color backgroundColor3 = myCamera.backgroundColor = color3;
+					color3.b = 0.93333334f;
+					myCamera.backgroundColor = color3;
 					bgswitch = -1;
 				}
 				if (bgswitch == 2) 
 				{
-					float num = 0.84313726f;
 					Color color = myCamera.backgroundColor;
-					float num2 = num;
-					color.r = num2;
-					Color backgroundColor = myCamera.backgroundColor = color;
-					float num3 = 0.69411767f;
+					color.r = 0.84313726f;
+					myCamera.backgroundColor = color;
 					Color color2 = myCamera.backgroundColor;
-					float num4 = num3;
-					color2.g = num4;
-					Color backgroundColor2 = myCamera.backgroundColor = color2;
-					float num5 = 0.9254902f;
+					color2.g = 0.69411767f;
+					myCamera.backgroundColor = color2;
 					Color color3 = myCamera.backgroundColor;
-					float num6 = num5;
-					color3.b = num6;
-					Color backgroundColor3 = myCamera.backgroundColor = color3;
+					color3.b = 0.9254902f;
+					myCamera.backgroundColor = color3;
 					bgswitch = -1;
 				}
 				if (bgswitch == 3) 
 				{
-					float num = 0.8f;
 					Color color = myCamera.backgroundColor;
-					float num2 = num;
-					color.r = num2;
-					Color backgroundColor = myCamera.backgroundColor = color;
-					float num3 = 0.7f;
+					color.r = 0.8f;
+					myCamera.backgroundColor = color;
 					Color color2 = myCamera.backgroundColor;
-					float num4 = num3;
-					color2.g = num4;
-					Color backgroundColor2 = myCamera.backgroundColor = color2;
-					float num5 = 0.5f;
+					color2.g = 0.7f;
+					myCamera.backgroundColor = color2;
 					Color color3 = myCamera.backgroundColor;
-					float num6 = num5;
-					color3.b = num6;
-					Color backgroundColor3 = myCamera.backgroundColor = color3;
+					color3.b = 0.5f;
+					myCamera.backgroundColor = color3;
 					bgswitch = -1;
 				}
 				if (bgswitch == 4) 
 				{
-					float num = 0.7882353f;
 					Color color = myCamera.backgroundColor;
-					float num2 = num;
-					color.r = num2;
-					Color backgroundColor = myCamera.backgroundColor = color;
-					float num3 = 0.87058824f;
+					color.r = 0.7882353f;
+					myCamera.backgroundColor = color;
 					Color color2 = myCamera.backgroundColor;
-					float num4 = num3;
-					color2.g = num4;
-					Color backgroundColor2 = myCamera.backgroundColor = color2;
-					float num5 = 0.8235294f;
+					color2.g = 0.87058824f;
+					myCamera.backgroundColor = color2;
 					Color color3 = myCamera.backgroundColor;
-					float num6 = num5;
-					color3.b = num6;
-					Color backgroundColor3 = myCamera.backgroundColor = color3;
+					color3.b = 0.8235294f;
+					myCamera.backgroundColor = color3;
 					bgswitch = -1;
 				}
 				if (bgswitch == 5) 
 				{
-					float num = 0.1f;
 					Color color = myCamera.backgroundColor;
-					float num2 = num;
-					color.r = num2;
-					Color backgroundColor = myCamera.backgroundColor = color;
-					float num3 = 0.1f;
+					color.r = 0.1f;
+					myCamera.backgroundColor = color;
 					Color color2 = myCamera.backgroundColor;
-					float num4 = num3;
-					color2.g = num4;
-					Color backgroundColor2 = myCamera.backgroundColor = color2;
-					float num5 = 0.1f;
+					color2.g = 0.1f;
+					myCamera.backgroundColor = color2;
 					Color color3 = myCamera.backgroundColor;
-					float num6 = num5;
-					color3.b = num6;
-					Color backgroundColor3 = myCamera.backgroundColor = color3;
+					color3.b = 0.1f;
+					myCamera.backgroundColor = color3;
 					bgswitch = -1;
 				}
 			}
@@ -560,300 +460,228 @@ public class cameraBGscript : MonoBehaviour
 					{
 						// The fade rate is ratiothing per second, 0.1 by default. Going from 0.698
 						// down to 0.529 takes about 1.7 seconds.
-						float a = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.r = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.r >= 0.5294118f)) 
 					{
-						float a = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.r = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.5294118f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.r = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = 0.5294118f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 					if (!(myCamera.backgroundColor.g <= 0.8117647f)) 
 					{
-						float a = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.g = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.g >= 0.8117647f)) 
 					{
-						float a = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.g = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.8117647f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.g = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = 0.8117647f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 					if (!(myCamera.backgroundColor.b >= 0.93333334f)) 
 					{
-						float a = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.b = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.b <= 0.93333334f)) 
 					{
-						float a = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.b = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.93333334f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.b = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = 0.93333334f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 				}
 				if (bgswitch == 2) 
 				{
 					if (!(myCamera.backgroundColor.r >= 0.84313726f)) 
 					{
-						float a = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.r = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.r <= 0.84313726f)) 
 					{
-						float a = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.r = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.84313726f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.r = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = 0.84313726f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 					if (!(myCamera.backgroundColor.g <= 0.69411767f)) 
 					{
-						float a = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.g = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.g >= 0.69411767f)) 
 					{
-						float a = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.g = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.69411767f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.g = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = 0.69411767f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 					if (!(myCamera.backgroundColor.b <= 0.9254902f)) 
 					{
-						float a = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.b = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.b >= 0.9254902f)) 
 					{
-						float a = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.b = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.9254902f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.b = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = 0.9254902f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 				}
 				if (bgswitch == 3) 
 				{
 					if (!(myCamera.backgroundColor.r <= 0.8f)) 
 					{
-						float a = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.r = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.r >= 0.8f)) 
 					{
-						float a = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.r = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.8f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.r = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = 0.8f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 					if (!(myCamera.backgroundColor.g >= 0.7f)) 
 					{
-						float a = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.g = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.g <= 0.7f)) 
 					{
-						float a = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.g = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.7f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.g = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = 0.7f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 					if (!(myCamera.backgroundColor.b <= 0.5f)) 
 					{
-						float a = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.b = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.b >= 0.5f)) 
 					{
-						float a = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.b = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.5f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.b = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = 0.5f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 				}
 				if (bgswitch == 4) 
 				{
 					if (!(myCamera.backgroundColor.r <= 0.7882353f)) 
 					{
-						float a = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.r = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.r >= 0.7882353f)) 
 					{
-						float a = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.r = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.7882353f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.r = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = 0.7882353f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 					if (!(myCamera.backgroundColor.g >= 0.87058824f)) 
 					{
-						float a = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.g = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.g <= 0.87058824f)) 
 					{
-						float a = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.g = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.87058824f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.g = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = 0.87058824f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 					if (!(myCamera.backgroundColor.b >= 0.8235294f)) 
 					{
-						float a = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.b = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.b <= 0.8235294f)) 
 					{
-						float a = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.b = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.8235294f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.b = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = 0.8235294f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 				}
 				// bgswitch 5 fades all three channels towards 0.1. It is the only dark target in
@@ -862,75 +690,57 @@ public class cameraBGscript : MonoBehaviour
 				{
 					if (!(myCamera.backgroundColor.r <= 0.1f)) 
 					{
-						float a = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.r = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = myCamera.backgroundColor.r - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.r >= 0.1f)) 
 					{
-						float a = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.r = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = myCamera.backgroundColor.r + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else 
 					{
-						float num = 0.1f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.r = num2;
-						Color color2 = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.r = 0.1f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 					if (!(myCamera.backgroundColor.g <= 0.1f)) 
 					{
-						float a = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.g = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = myCamera.backgroundColor.g - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.g >= 0.1f)) 
 					{
-						float a = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.g = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = myCamera.backgroundColor.g + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else 
 					{
-						float num = 0.1f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.g = num2;
-						Color color2 = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.g = 0.1f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 					if (!(myCamera.backgroundColor.b <= 0.1f)) 
 					{
-						float a = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.b = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = myCamera.backgroundColor.b - ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else if (!(myCamera.backgroundColor.b >= 0.1f)) 
 					{
-						float a = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num = a;
-						backgroundColor.b = num;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = myCamera.backgroundColor.b + ratiothing * Time.deltaTime;
+						myCamera.backgroundColor = backgroundColor;
 					} 
 					else
 					{
-						float num = 0.1f;
 						Color backgroundColor = myCamera.backgroundColor;
-						float num2 = num;
-						backgroundColor.b = num2;
-						Color color = myCamera.backgroundColor = backgroundColor;
+						backgroundColor.b = 0.1f;
+						myCamera.backgroundColor = backgroundColor;
 					}
 				}
 			}
@@ -942,22 +752,16 @@ public class cameraBGscript : MonoBehaviour
 		{
 			if (this.intromenuscript.level < 10) 
 			{
-				birdmusic.volume = (float)1;
-				float num = 0.34901962f;
+				birdmusic.volume = 1;
 				Color backgroundColor = myCamera.backgroundColor;
-				float num2 = num;
-				backgroundColor.r = num2;
-				Color color = myCamera.backgroundColor = backgroundColor;
-				float num3 = 0.34901962f;
+				backgroundColor.r = 0.34901962f;
+				myCamera.backgroundColor = backgroundColor;
 				Color color2 = myCamera.backgroundColor;
-				float num4 = num3;
-				color2.g = num4;
-				Color backgroundColor2 = myCamera.backgroundColor = color2;
-				float num5 = 0.34901962f;
+				color2.g = 0.34901962f;
+				myCamera.backgroundColor = color2;
 				Color color3 = myCamera.backgroundColor;
-				float num6 = num5;
-				color3.b = num6;
-				Color backgroundColor3 = myCamera.backgroundColor = color3;
+				color3.b = 0.34901962f;
+				myCamera.backgroundColor = color3;
 			}
 		}
 		// This condition and the one further down are opposites when birds is 0 or 1: character 3
@@ -978,18 +782,14 @@ public class cameraBGscript : MonoBehaviour
 					// uses (1, 1) with -34 to mirror this.
 					element_coinbanner.GetComponent<RectTransform>().anchorMin = new Vector2(1, 0);
 					element_coinbanner.GetComponent<RectTransform>().anchorMax = new Vector2(1, 0);
-					int num = 34;
 					Vector2 anchoredPosition = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
-					float num2 = num;
-					anchoredPosition.y = num2;
-					Vector2 anchoredPosition2 = element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
+					anchoredPosition.y = 34;
+					element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 					element_coinscore.GetComponent<RectTransform>().anchorMin = new Vector2(1, 0);
 					element_coinscore.GetComponent<RectTransform>().anchorMax = new Vector2(1, 0);
-					float num3 = 30.6f;
 					Vector2 anchoredPosition3 = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
-					float num4 = num3;
-					anchoredPosition3.y = num4;
-					Vector2 anchoredPosition4 = element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
+					anchoredPosition3.y = 30.6f;
+					element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
 
 				}
 				else
@@ -997,25 +797,19 @@ public class cameraBGscript : MonoBehaviour
 					// Once the turn ends, the rotation component is written directly and the coin
 					// UI goes back to the top right. The coin score and banner offsets of -36.4
 					// and -34 pair with 30.6 and 34 at the bottom.
-					int num = 0;
 					Quaternion rotation = transform.rotation;
-					float num2 = num;
-					rotation.z = num2;
-					Quaternion rotation2 = transform.rotation = rotation;
+					rotation.z = 0;
+					transform.rotation = rotation;
 					element_coinbanner.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
 					element_coinbanner.GetComponent<RectTransform>().anchorMax = new Vector2(1, 1);
-					int num3 = -34;
 					Vector2 anchoredPosition = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
-					float num4 = num3;
-					anchoredPosition.y = num4;
-					Vector2 anchoredPosition2 = element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
+					anchoredPosition.y = -34;
+					element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 					element_coinscore.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
 					element_coinscore.GetComponent<RectTransform>().anchorMax = new Vector2(1, 1);
-					float num5 = -36.4f;
 					Vector2 anchoredPosition3 = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
-					float num6 = num5;
-					anchoredPosition3.y = num6;
-					Vector2 anchoredPosition4 = element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
+					anchoredPosition3.y = -36.4f;
+					element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
 
 				}
 
@@ -1025,11 +819,9 @@ public class cameraBGscript : MonoBehaviour
 			// startswitch only one of the two blocks runs.
 			if (this.hypemanscript.startswitch != 2 && this.hypemanscript.startswitch != -1) 
 			{
-				int num = 180;
 				Quaternion rotation = transform.rotation;
-				float num2 = num;
-				rotation.z = num2;
-				Quaternion rotation2 = transform.rotation = rotation;
+				rotation.z = 180;
+				transform.rotation = rotation;
 
 
 
@@ -1038,35 +830,27 @@ public class cameraBGscript : MonoBehaviour
 				// corner.
 				element_extrabuttons.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
 				element_extrabuttons.GetComponent<RectTransform>().anchorMax = new Vector2(1, 1);
-				int num3 = -34;
 				Vector2 anchoredPosition = element_extrabuttons.GetComponent<RectTransform>().anchoredPosition;
-				float num4 = num3;
-				anchoredPosition.y = num4;
-				Vector2 anchoredPosition2 = element_extrabuttons.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
+				anchoredPosition.y = -34;
+				element_extrabuttons.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 					
 				element_coinbanner.GetComponent<RectTransform>().anchorMin = new Vector2(1, 0);
 				element_coinbanner.GetComponent<RectTransform>().anchorMax = new Vector2(1, 0);
-				int num5 = 34;
 				Vector2 anchoredPosition3 = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
-				float num6 = num5;
-				anchoredPosition3.y = num6;
-				Vector2 anchoredPosition4 = element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
+				anchoredPosition3.y = 34;
+				element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
 				element_coinscore.GetComponent<RectTransform>().anchorMin = new Vector2(1, 0);
 				element_coinscore.GetComponent<RectTransform>().anchorMax = new Vector2(1, 0);
-				float num7 = 30.6f;
 				Vector2 anchoredPosition5 = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
-				float num8 = num7;
-				anchoredPosition5.y = num8;
-				Vector2 anchoredPosition6 = element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition5;
+				anchoredPosition5.y = 30.6f;
+				element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition5;
 				// The score is centred horizontally by anchoring at x = 0.5, and placed 30 up from
 				// the bottom. The normal layout places it 30 down from the top.
 				element_score.GetComponent<RectTransform>().anchorMin = new Vector2(0.5f, 0);
 				element_score.GetComponent<RectTransform>().anchorMax = new Vector2(0.5f, 0);
-				int num9 = 30;
 				Vector2 anchoredPosition7 = element_score.GetComponent<RectTransform>().anchoredPosition;
-				float num10 = num9;
-				anchoredPosition7.y = num10;
-				Vector2 anchoredPosition8 = element_score.GetComponent<RectTransform>().anchoredPosition = anchoredPosition7;
+				anchoredPosition7.y = 30;
+				element_score.GetComponent<RectTransform>().anchoredPosition = anchoredPosition7;
 					
 
 			}
@@ -1076,39 +860,29 @@ public class cameraBGscript : MonoBehaviour
 		// bottom right, and the coins and score are at the top.
 		if((registry.character != 3 && registry.birds == 0) || (registry.character == 3 && registry.birds == 1))
 		{
-			int num = 0;
 			Quaternion rotation = transform.rotation;
-			float num2 = num;
-			rotation.z = num2;
-			Quaternion rotation2 = transform.rotation = rotation;
+			rotation.z = 0;
+			transform.rotation = rotation;
 			element_coinbanner.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
 			element_coinbanner.GetComponent<RectTransform>().anchorMax = new Vector2(1, 1);
-			int num3 = -34;
 			Vector2 anchoredPosition = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
-			float num4 = num3;
-			anchoredPosition.y = num4;
-			Vector2 anchoredPosition2 = element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
+			anchoredPosition.y = -34;
+			element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			element_extrabuttons.GetComponent<RectTransform>().anchorMin = new Vector2(1, 0);
 			element_extrabuttons.GetComponent<RectTransform>().anchorMax = new Vector2(1, 0);
-			int num5 = 38;
 			Vector2 anchoredPosition3 = element_extrabuttons.GetComponent<RectTransform>().anchoredPosition;
-			float num6 = num5;
-			anchoredPosition3.y = num6;
-			Vector2 anchoredPosition4 = element_extrabuttons.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
+			anchoredPosition3.y = 38;
+			element_extrabuttons.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
 			element_coinscore.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
 			element_coinscore.GetComponent<RectTransform>().anchorMax = new Vector2(1, 1);
-			float num7 = -36.4f;
 			Vector2 anchoredPosition5 = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
-			float num8 = num7;
-			anchoredPosition5.y = num8;
-			Vector2 anchoredPosition6 = element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition5;
+			anchoredPosition5.y = -36.4f;
+			element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition5;
 			element_score.GetComponent<RectTransform>().anchorMin = new Vector2(0.5f, 1);
 			element_score.GetComponent<RectTransform>().anchorMax = new Vector2(0.5f, 1);
-			int num9 = -30;
 			Vector2 anchoredPosition7 = element_score.GetComponent<RectTransform>().anchoredPosition;
-			float num10 = num9;
-			anchoredPosition7.y = num10;
-			Vector2 anchoredPosition8 = element_score.GetComponent<RectTransform>().anchoredPosition = anchoredPosition7;
+			anchoredPosition7.y = -30;
+			element_score.GetComponent<RectTransform>().anchoredPosition = anchoredPosition7;
 		}
     }
 	/// <summary>
@@ -1131,28 +905,23 @@ public class cameraBGscript : MonoBehaviour
 		if (this.hypemanscript.startswitch == 1) {
 			float x = myTransform.position.x;
 			Vector3 position = myTransform.position;
-			float num = x + 5 * Time.deltaTime;
-			position.x = num;
-			Vector3 vector = myTransform.position = position;
+			position.x = x + 5 * Time.deltaTime;
+			myTransform.position = position;
 		}
 		// With startswitch 2 the camera's x is copied from hypemanTransform every frame. Because
 		// of this, any x offset from an earlier frame does not carry over.
 		if (this.hypemanscript.startswitch == 2) {
-			float x = hypemanTransform.position.x;
 			Vector3 position = myTransform.position;
-			float num = x;
-			position.x = num;
-			Vector3 vector = myTransform.position = position;
+			position.x = hypemanTransform.position.x;
+			myTransform.position = position;
 		}
 		// This runs after the follow block. When startswitch is 2 and starmode is 2 at the same
 		// time, the camera ends up 15 * deltaTime ahead of the followed x: about 0.25 units at 60
 		// frames per second. flip001 records that starmode moved the camera.
 		if (this.hypemanscript.starmode == 2) {
-			float x = myTransform.position.x + 15 * Time.deltaTime;
 			Vector3 position = myTransform.position;
-			float num = x;
-			position.x = num;
-			Vector3 vector = myTransform.position = position;
+			position.x = myTransform.position.x + 15 * Time.deltaTime;
+			myTransform.position = position;
 			flip001 = true;
 		}
 
@@ -1160,11 +929,9 @@ public class cameraBGscript : MonoBehaviour
 		// followed x once and then clears the flag. After that it does nothing until starmode
 		// moves the camera again.
 		if (flip001 == flag && this.hypemanscript.starmode != 2) {
-			float x = hypemanTransform.position.x;
 			Vector3 position = myTransform.position;
-			float num = x;
-			position.x = num;
-			Vector3 vector = myTransform.position = position;
+			position.x = hypemanTransform.position.x;
+			myTransform.position = position;
 			flip001 = false;
 
 		}
