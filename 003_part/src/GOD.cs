@@ -195,7 +195,6 @@ public class GOD : MonoBehaviour
 	
 	void Update()
 	{
-		var test1 = true;
 		// These are debug keys. A unlocks the bird, B and D unlock characters, and C unlocks
 		// levels up to 6.
 		if (Input.GetKeyDown (KeyCode.A)) {
@@ -225,7 +224,7 @@ public class GOD : MonoBehaviour
 		}
 		// This restore runs only after bird mode has been on, so normal objects are not re-enabled
 		// every frame.
-		if(global::registry.birds == 0 && birdsflip001 == test1)
+		if(global::registry.birds == 0 && birdsflip001)
 		{
 			storybirds.SetActive(true);
 			levelbridge.SetActive(true);

@@ -106,10 +106,8 @@ GetComponent<Rigidbody2D>().isKinematic = false;}
 	public virtual void  OnCollisionEnter2D ( Collision2D  coll  ){
 // Breaking needs the player to be punching or in star mode 1; happenedswitch makes it break only
 // once.
-var zyvalu1 = true;
-		 
 		if (coll.gameObject.tag == "player")
-			if (hypemanscript.ispunching == zyvalu1 || hypemanscript.starmode == 1)
+			if (hypemanscript.ispunching || hypemanscript.starmode == 1)
 				if (happenedswitch == 0)
 		{
 			// Written before the debris is spawned so the debris pieces read this block's tile set
@@ -129,10 +127,8 @@ var zyvalu1 = true;
 	/// block.
 	/// </summary>
 	public virtual void  OnCollisionStay2D ( Collision2D  coll  ){
-var zyvalu1 = true;
-		 
 		if (coll.gameObject.tag == "player")
-			if (hypemanscript.ispunching == zyvalu1 || hypemanscript.starmode == 1)
+			if (hypemanscript.ispunching || hypemanscript.starmode == 1)
 				if (happenedswitch == 0)
 		{
 			registry.brokenblock = brokenblocksave;

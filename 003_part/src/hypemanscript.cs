@@ -153,7 +153,6 @@ public class hypemanscript : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool hs = true;
 		if (levelunlocked < 1)
 			tutorialfirst.SetActive(false);
 		if (levelunlocked >= 1)
@@ -227,7 +226,7 @@ public class hypemanscript : MonoBehaviour
 					// While groundswitch001 is set, which happens after a landing or on touching a
 					// "spikesupple" object, the floor snap is held off so the character is not
 					// pulled back down through the ground.
-					if (groundswitch001 == hs)
+					if (groundswitch001)
 					{
 					}
 					else
@@ -239,7 +238,7 @@ public class hypemanscript : MonoBehaviour
 						}
 						else
 						{
-							if (isgrounded == hs)
+							if (isgrounded)
 							{
 								groundswitch001 = true;
 							}
@@ -248,15 +247,15 @@ public class hypemanscript : MonoBehaviour
 				}
 			}
 		}
-		if (groundswitch001 == hs)
+		if (groundswitch001)
 		{
 			groundswitchtimer = groundswitchtimer + (Time.deltaTime);
 		}
 		// groundswitch001 clears only once the character is grounded and more than 0.2 seconds
 		// have passed since it was set, which gives a short grace window after each landing.
-		if (isgrounded == hs)
+		if (isgrounded)
 		{
-			if (groundswitch001 == hs)
+			if (groundswitch001)
 			{
 				if (groundswitchtimer <= 0.2f)
 				{
@@ -332,7 +331,7 @@ public class hypemanscript : MonoBehaviour
 				}
 				if (dontflyup == 1)
 				{
-					if (goddude.activeSelf == hs)
+					if (goddude.activeSelf)
 					{
 						if (myTransform.position.y <= goddudescript.initialypos - 3.5f)
 						{
@@ -469,7 +468,7 @@ public class hypemanscript : MonoBehaviour
 						}
 						else
 						{
-							if (isgrounded == hs)
+							if (isgrounded)
 							{
 								if (ispunching)
 								{
@@ -527,7 +526,7 @@ public class hypemanscript : MonoBehaviour
 						}
 						else
 						{
-							if (isgrounded == hs)
+							if (isgrounded)
 							{
 								if (ispunching)
 								{
@@ -550,7 +549,7 @@ public class hypemanscript : MonoBehaviour
 					}
 				}
 			}
-		if (ispunching == hs)
+		if (ispunching)
 		{
 			punchcounter = punchcounter + (1 * Time.deltaTime);
 			if (punchcounter <= 0.2f)
@@ -584,7 +583,7 @@ public class hypemanscript : MonoBehaviour
 			myTransform.position = new Vector3(myTransform.position.x + 5 * Time.deltaTime, myTransform.position.y, myTransform.position.z);
 			if (starmode == 0)
 			{
-				if (isgrounded == hs)
+				if (isgrounded)
 				{
 					if (ispunching)
 					{
@@ -618,7 +617,7 @@ public class hypemanscript : MonoBehaviour
 							GetComponent<Animator>().Play("idle_money");
 					}
 				}
-				if (ispunching == hs)
+				if (ispunching)
 				{
 					if (registry.character == 1)
 						GetComponent<Animator>().Play("punch");
@@ -679,7 +678,7 @@ public class hypemanscript : MonoBehaviour
 			}
 			else
 			{
-				if (isgrounded == hs)
+				if (isgrounded)
 				{
 					if (startswitch == 1)
 					{
@@ -704,7 +703,7 @@ public class hypemanscript : MonoBehaviour
 			}
 			else
 			{
-				if (isgrounded == hs)
+				if (isgrounded)
 				{
 					if (startswitch == 1)
 					{
@@ -1081,7 +1080,6 @@ public class hypemanscript : MonoBehaviour
 	
 	public virtual void OnCollisionStay2D(Collision2D coll)
 	{
-		bool d = true;
 		// startswitch 2 means dead, so contacts are ignored and HypemanDie cannot run again while
 		// the character is a ghost.
 		if (startswitch == 2)
@@ -1111,9 +1109,6 @@ public class hypemanscript : MonoBehaviour
 			// seconds.
 			if (coll.gameObject.tag == "block")
 			{
-				if (ispunching == d)
-				{
-				}
 				if (ispunching == false)
 				{
 					if (cheatmode == 0)

@@ -111,7 +111,6 @@ banner6.SetActive(false);
 
 void Update () {
 
-bool onebool = true;
 // birdtimer counts seconds since the last refusal animation. The idle animations below replay
 // every frame only once it reaches 0.6, so a refusal clip is not cut off.
 birdtimer += 1 * Time.deltaTime;
@@ -620,7 +619,7 @@ musicswitch = 0;
 	if (level > 10) {
 	extrastuff.SetActive(true);
 	} else {
-	if (extrastuff.activeSelf == onebool) {
+	if (extrastuff.activeSelf) {
 	extrastuff.SetActive(false);
 	}	
 	}
@@ -803,7 +802,7 @@ print ("two");
 if (menulevel == -1) {
 menuleveltimer += 10 * Time.deltaTime;
 	if (shoptransmit == 1 || 
-	options.activeSelf == onebool && 
+	options.activeSelf && 
 	statswitch == 0 && 
 	menuleveltimer >= 1 && ((Input.anyKeyDown) &&
 	 Input.mousePosition.x < Screen.width/3 || 
@@ -829,7 +828,7 @@ banner4.SetActive(false);
 banner5.SetActive(false);
 
 // birdyesno remembers whether banner6 was visible, so it is restored only if it had been shown.
-if (banner6.activeSelf == onebool) {
+if (banner6.activeSelf) {
 banner6.SetActive(false);
 birdyesno = 1;
 }

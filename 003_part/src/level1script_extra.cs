@@ -38,10 +38,6 @@ public class level1script_extra : MonoBehaviour {
 	void Update ()
 	{
 	
-		// Drill.activeSelf is compared with true, so drillalive is only set once the drill is
-		// active.
-		bool testvariablebool = true;
-
 		// The null check relies on Unity's overloaded equality treating a destroyed object as
 		// null.
 		if (drill != null)
@@ -52,7 +48,7 @@ public class level1script_extra : MonoBehaviour {
 
 				// ActiveSelf is true right after SetActive(true), so drillalive is set to 1 on
 				// every frame the drill is shown.
-				if (drill.activeSelf == testvariablebool)
+				if (drill.activeSelf)
 				{
 					drillscript.drillalive = 1;
 				}

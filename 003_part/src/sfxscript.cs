@@ -9,8 +9,7 @@ public void Start() {
 }
 
 public void Update() {
-bool playsfx = true;
-if(registry.blockbreaksfx == playsfx) {
+if(registry.blockbreaksfx) {
 blockbreaksfx.Play();
 // Clearing the flag after playing means one request gives one playback, not one per frame.
 registry.blockbreaksfx = false;
