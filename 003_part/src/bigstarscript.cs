@@ -36,20 +36,16 @@ public class bigstarscript : MonoBehaviour {
 		// at y=1.6.
 		if (this.hypemanscript.startswitch == 0 && flipswitch1 == 1)
 		{
-		float variableff;
-		 variableff = (hypeman.transform.position.y) - (3.4f);
-		Vector3 fpfp1 = transform.position;
-		fpfp1.y = variableff;
-		transform.position = fpfp1;
+		Vector3 position = transform.position;
+		position.y = hypeman.transform.position.y - 3.4f;
+		transform.position = position;
 		}
 		// After the start on level 0 it sinks at 4 units per second regardless of frame rate.
 		if (this.hypemanscript.startswitch == 1 && this.hypemanscript.currentlevel==0)
 		{
-		float variableff;
-		 variableff = (transform.position.y) - ((4) * Time.deltaTime);
-		Vector3 fpfp1 = transform.position;
-		fpfp1.y = variableff;
-		transform.position = fpfp1;
+		Vector3 position = transform.position;
+		position.y = transform.position.y - 4 * Time.deltaTime;
+		transform.position = position;
 		}
 
 		if (stars == 0)

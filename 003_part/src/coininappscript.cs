@@ -41,12 +41,10 @@ public GameObject hypeman;
 	
 	public virtual void  Update (){
 		storey = hypeTransform.position.y + 1.1f;
-		float variableff;
 		// Falls at 10 units per second and is collected once below the player's height.
-		variableff = (myTransform.position.y) - ((10) * Time.deltaTime);
-		Vector3 fpfp1 = myTransform.position;
-		fpfp1.y = variableff;
-		myTransform.position = fpfp1;
+		Vector3 position = myTransform.position;
+		position.y = myTransform.position.y - 10 * Time.deltaTime;
+		myTransform.position = position;
 	if (myTransform.position.y < hypeTransform.position.y)
 	{
 		coinsfx.Play();

@@ -36,10 +36,9 @@ public class coinscriptfall : MonoBehaviour {
 		
 		
 		// Spawns level with the player, then rises at 10 units per second.
-		var sfdljdfa = hypeman.transform.position.y ;
-		Vector3 ijikiki = transform.position;
-		ijikiki.y = sfdljdfa;
-		transform.position = ijikiki;
+		Vector3 position = transform.position;
+		position.y = hypeman.transform.position.y;
+		transform.position = position;
 		
 	   storex = hypeman.transform.position.x + 0.35f;
 		storey = hypeman.transform.position.y + 1.1f;
@@ -48,11 +47,9 @@ public class coinscriptfall : MonoBehaviour {
 }
 	
 	public virtual void  Update (){
-	float variableff;
-		variableff = ( transform.position.y)+((10)*Time.deltaTime);
-		Vector3 fpfp1 = transform.position;
-		fpfp1.y = variableff;
-		transform.position = fpfp1;
+	Vector3 position = transform.position;
+		position.y = transform.position.y + 10 * Time.deltaTime;
+		transform.position = position;
 		// After rising 3 units, e.g. from y=2 to y=5, it plays the sound and takes one coin off
 		// the score.
 		if (transform.position.y	 >= store_ultim + 3)

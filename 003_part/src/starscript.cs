@@ -8,10 +8,9 @@ public class starscript : MonoBehaviour {
 
 	public virtual void  Start (){
 		// Star power-ups always start moving left at 5 units per second.
-		var flofsdhh = -5;
-		Vector2 fpfp1 = GetComponent<Rigidbody2D>().velocity;
-		fpfp1.x = flofsdhh;
-		GetComponent<Rigidbody2D>().velocity = fpfp1;
+		Vector2 velocity = GetComponent<Rigidbody2D>().velocity;
+		velocity.x = -5;
+		GetComponent<Rigidbody2D>().velocity = velocity;
 		hypeman = GameObject.FindWithTag("player");
 		hypemanscript = hypeman.GetComponent<hypemanscript>();
 	}
@@ -27,28 +26,25 @@ public class starscript : MonoBehaviour {
 		// sound played.
 		if (coll.gameObject.tag == "floor")
 		{	
-			var flofsdhh = 8;
-			Vector2 fpfp1 = GetComponent<Rigidbody2D>().velocity;
-			fpfp1.y = flofsdhh;
-			GetComponent<Rigidbody2D>().velocity = fpfp1;
+			Vector2 velocity = GetComponent<Rigidbody2D>().velocity;
+			velocity.y = 8;
+			GetComponent<Rigidbody2D>().velocity = velocity;
 			this.GetComponent<AudioSource>().Play();
 		}
 	
 		 if (coll.gameObject.tag == "block")
 			{	
-			var flofsdhh = 8;
-			Vector2 fpfp1 = GetComponent<Rigidbody2D>().velocity;
-			fpfp1.y = flofsdhh;
-			GetComponent<Rigidbody2D>().velocity = fpfp1;
+			Vector2 velocity = GetComponent<Rigidbody2D>().velocity;
+			velocity.y = 8;
+			GetComponent<Rigidbody2D>().velocity = velocity;
 				this.GetComponent<AudioSource>().Play();
 			}
 		
 			if (coll.gameObject.tag == "spike")
 			{
-			var flofsdhh = 8;
-			Vector2 fpfp1 = GetComponent<Rigidbody2D>().velocity;
-			fpfp1.y = flofsdhh;
-			GetComponent<Rigidbody2D>().velocity = fpfp1;
+			Vector2 velocity = GetComponent<Rigidbody2D>().velocity;
+			velocity.y = 8;
+			GetComponent<Rigidbody2D>().velocity = velocity;
 				this.GetComponent<AudioSource>().Play();
 			}
 	
