@@ -116,7 +116,7 @@ public class MenuTests : Session
 		Assert.Equal((1, "state2"), (Get<erase_save_script>("erasesave").switchx, Sprite("erasesave")));
 		Assert.Equal(4, hypemanscript.levelunlocked);
 		Run("wait 1.1", "click erasesave", "wait 0.1");
-		Assert.Equal((0, 0, 0), (hypemanscript.levelunlocked, coinscore.a, registry.birds));
+		Assert.Equal((0, 0, 0), (hypemanscript.levelunlocked, coinscore.coinscore_value, registry.birds));
 		Assert.Equal((0, 0, 0), (Saved("levelunlocked"), Saved("coins"), Saved("birds")));
 		Assert.False(Find("banner6").activeSelf);
 	}

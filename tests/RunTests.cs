@@ -77,7 +77,7 @@ public class RunTests : Session
 	{
 		Endless(("coins", 10), ("characterchoice", character), ("characterunlocked4", 1));
 		Run("touch hypeman coin", "wait 0.1");
-		Assert.Equal(10 + gain, coinscore.a);
+		Assert.Equal(10 + gain, coinscore.coinscore_value);
 		Assert.Equal(10 + gain, Saved("coins"));
 		Assert.True(Get<AudioSource>("coinsfx").isPlaying);
 	}
@@ -197,7 +197,7 @@ public class RunTests : Session
 		Run("wait 1.5", "click buttonscriptrevive");
 		Assert.Equal((1, 1), (Transmit.buttonsgone, Transmit.reviving));
 		Run("wait 4.5");
-		Assert.Equal(50, coinscore.a);
+		Assert.Equal(50, coinscore.coinscore_value);
 		Assert.Equal(100, Get<CS::buttonscriptrevive>("buttonscriptrevive").CoinCount);
 		Run("wait 2.8");
 		Assert.Equal((1, 1, 0), (Player.startswitch, Transmit.diedonce, Transmit.realscore));
@@ -214,7 +214,7 @@ public class RunTests : Session
 		Endless(("coins", 99));
 		Run("touch hypeman spike", "wait 3.1", "click buttonscriptrevive");
 		Assert.True(Get<AudioSource>("buttonscriptrevive").isPlaying);
-		Assert.Equal((0, 99), (Transmit.buttonsgone, coinscore.a));
+		Assert.Equal((0, 99), (Transmit.buttonsgone, coinscore.coinscore_value));
 	}
 
 	[Theory]

@@ -39,7 +39,7 @@ public class ServiceTests : Session
 		Saved(("coins", 5), ("levelunlocked", 2));
 		Menu();
 		Run("click banner3", "wait 0.1", "click buycoinbanner", "click buymoneymanbanner", "wait 0.5");
-		Assert.Equal((0, 5, 2, 0), (Transmit.inapp, coinscore.a, hypemanscript.levelunlocked, registry.characterunlocked4));
+		Assert.Equal((0, 5, 2, 0), (Transmit.inapp, coinscore.coinscore_value, hypemanscript.levelunlocked, registry.characterunlocked4));
 		Assert.Empty(GoogleIAB.owned);
 		Assert.False(CS::InAppShop.instance.Waiting);
 	}
@@ -53,7 +53,7 @@ public class ServiceTests : Session
 		Run("click banner3", "wait 0.1", "click buycoinbanner");
 		Assert.Equal(1, Get<inapps>("inappscript").inappinprogress);
 		Run("wait 4");
-		Assert.Equal(5 + 1060, coinscore.a);
+		Assert.Equal(5 + 1060, coinscore.coinscore_value);
 		Assert.Equal(0, Get<inapps>("inappscript").inappinprogress);
 		Assert.False(Find("shop").activeSelf);
 		Assert.Empty(GoogleIAB.owned);

@@ -18,7 +18,7 @@ public class StartTests : Session
 		Assert.True(Find("intromenu").activeSelf && Find("music_space").activeSelf);
 		Assert.Equal(1, GOD.firstgame);
 		Assert.Equal(3, hypemanscript.levelunlocked);
-		Assert.Equal(250, coinscore.a);
+		Assert.Equal(250, coinscore.coinscore_value);
 		Assert.Equal("250", Get<UnityEngine.UI.Text>("coinscore").text);
 	}
 }

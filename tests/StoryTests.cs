@@ -85,7 +85,7 @@ public class StoryTests : Session
 	{
 		BirdSphere(("coins", 1000));
 		Run("click banner1_play", "wait 0.1");
-		Assert.Equal((0, 1, 1), (coinscore.a, registry.paidbirdonce, Saved("paidbirdonce")));
+		Assert.Equal((0, 1, 1), (coinscore.coinscore_value, registry.paidbirdonce, Saved("paidbirdonce")));
 		Assert.Equal((10, 1), (Player.currentlevel, Player.startswitch));
 		Assert.NotNull(GameObject.Find("storylevel6(Clone)"));
 		Assert.True(X("bird6") > 0);
@@ -99,7 +99,7 @@ public class StoryTests : Session
 	{
 		BirdSphere(("coins", coins), ("paidbirdonce", paid));
 		Run("click banner1_play", "wait 0.1");
-		Assert.Equal(left, coinscore.a);
+		Assert.Equal(left, coinscore.coinscore_value);
 		Assert.Equal(refusal == null ? 10 : 0, Player.currentlevel);
 		if (refusal != null)
 		{

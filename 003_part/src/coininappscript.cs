@@ -49,7 +49,7 @@ public GameObject hypeman;
 	{
 		coinsfx.Play();
 		// Each of these coins is worth 10.
-		global::coinscore.a += 10;
+		global::coinscore.coinscore_value += 10;
 		Object.Destroy (gameObject);			
 	}
 	}

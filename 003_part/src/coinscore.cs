@@ -4,8 +4,7 @@ using UnityEngine.UI;
 [System.Serializable]
 public class coinscore : MonoBehaviour {
 	[System.NonSerialized]
-	public static int a;
-	public static int coinscore_value { get { return a; } set { a = value; } }
+	public static int coinscore_value;
 	public int loadcoins;
 	public int oldcoins;
 	public GameObject gamecamera;
@@ -25,21 +24,21 @@ public class coinscore : MonoBehaviour {
 		timer +=1*Time.deltaTime;
 		// The banner widens with digit count and the text shifts left: 3 digits -26, 4 digits -40,
 		// 5 or more -56; below 100 nothing is changed.
-		if(a>=100 && a<1000)
+		if(coinscore_value>=100 && coinscore_value<1000)
 		{coinbanner.GetComponent<SpriteRenderer>().sprite=banner100;
 			var newx = -26;
 			Vector2 anchorpos = GetComponent<RectTransform>().anchoredPosition;
 			anchorpos.x = newx;
 			GetComponent<RectTransform>().anchoredPosition=anchorpos;
 		}
-		if(a>=1000 && a<10000)
+		if(coinscore_value>=1000 && coinscore_value<10000)
 		{coinbanner.GetComponent<SpriteRenderer>().sprite=banner1000;
 			var newx = -40;
 			Vector2 anchorpos = GetComponent<RectTransform>().anchoredPosition;
 			anchorpos.x = newx;
 			GetComponent<RectTransform>().anchoredPosition=anchorpos;
 		}
-		if(a>=10000)
+		if(coinscore_value>=10000)
 		{coinbanner.GetComponent<SpriteRenderer>().sprite=banner10000;
 			var newx = -56;
 			Vector2 anchorpos = GetComponent<RectTransform>().anchoredPosition;
@@ -50,24 +49,24 @@ public class coinscore : MonoBehaviour {
 		// until the next resync.
 		if(timer>1)
 		{
-			oldcoins = a;
+			oldcoins = coinscore_value;
 			timer = 0;
 		}
-		if(oldcoins !=a )
+		if(oldcoins !=coinscore_value )
 		{
-			PlayerPrefs.SetInt("coins",a);
+			PlayerPrefs.SetInt("coins",coinscore_value);
 		}
-		hypemantransmitscript.coinscore = a;
+		hypemantransmitscript.coinscore = coinscore_value;
 		// deductcoins is added, so a negative value spends coins; it is cleared so it applies
 		// once.
 		if(hypemantransmitscript.deductcoins!=0)
 		{
-			a+=hypemantransmitscript.deductcoins;
+			coinscore_value+=hypemantransmitscript.deductcoins;
 			hypemantransmitscript.deductcoins=0;
 		}
 		// The text is only drawn once start is set to 1.
 		if(start ==1)
-		{GetComponent<Text>().text = ""+a;}
+		{GetComponent<Text>().text = ""+coinscore_value;}
 	}
 	public virtual void Main (){}
 }

@@ -39,9 +39,9 @@ public GameObject hypeman;
             coinsfx.Play();
 			// Character 4 earns 2 per coin; every other character earns 1.
 			if (registry.character != 4)
-            global::coinscore.a++;
+            global::coinscore.coinscore_value++;
 			if (registry.character == 4)
-			global::coinscore.a += 2;
+			global::coinscore.coinscore_value += 2;
 			Object.Destroy (gameObject);
 		}
 		

@@ -55,7 +55,7 @@ public class coinscriptfall : MonoBehaviour {
 		if (transform.position.y	 >= store_ultim + 3)
 		{
 		coinsfx.Play();
-		global::coinscore.a--;
+		global::coinscore.coinscore_value--;
 			Object.Destroy (gameObject);			
 	
 		}

@@ -136,7 +136,7 @@ public class hypemanscript : MonoBehaviour
 		if (load == 0)
 		{
 			if (PlayerPrefs.HasKey("coins"))
-				coinscore.a = PlayerPrefs.GetInt("coins");
+				coinscore.coinscore_value = PlayerPrefs.GetInt("coins");
 			if (PlayerPrefs.HasKey("levelunlocked"))
 				levelunlocked = PlayerPrefs.GetInt("levelunlocked");
 			if (PlayerPrefs.HasKey("lastlevelbeaten"))
@@ -171,7 +171,7 @@ public class hypemanscript : MonoBehaviour
 			PlayerPrefs.SetInt("characterchoice", 1);
 			PlayerPrefs.SetInt("lastlevelbeaten", 0);
 			PlayerPrefs.Save();
-			coinscore.a = PlayerPrefs.GetInt("coins");
+			coinscore.coinscore_value = PlayerPrefs.GetInt("coins");
 			levelunlocked = PlayerPrefs.GetInt("levelunlocked");
 			tutorialswitch = PlayerPrefs.GetInt("tutorialswitch");
 			birdunlocked = PlayerPrefs.GetInt("birdunlocked");
@@ -182,7 +182,7 @@ public class hypemanscript : MonoBehaviour
 			registry.paidbirdonce = 0;
 			registry.character = 1;
 			Debug.Log(levelunlocked);
-			Debug.Log(coinscore.a);
+			Debug.Log(coinscore.coinscore_value);
 			Debug.Log(tutorialswitch);
 			Debug.Log(birdunlocked);
 			Debug.Log("playerprefs reset");

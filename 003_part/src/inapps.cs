@@ -72,7 +72,7 @@ public class inapps : MonoBehaviour {
 			// overwriting the baseline.
 			if (coinsaveflip == 0)
 			{
-				coinsave = coinscore.a;
+				coinsave = coinscore.coinscore_value;
 				coinsaveflip = 1;
 			}
 
@@ -106,7 +106,7 @@ public class inapps : MonoBehaviour {
 
 		// The purchase counts as finished once the score exceeds the snapshot by more than 1000;
 		// with a baseline of 200, that happens at 1201.
-		if (coinscore.a>coinsave+1000)
+		if (coinscore.coinscore_value>coinsave+1000)
 		{
 			inappinprogress = 0;
 			coinsave = 0;
