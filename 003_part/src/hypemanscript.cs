@@ -193,15 +193,9 @@ public class hypemanscript : MonoBehaviour
 		{
 			// On level 0 the snap to the fixed floor of -2.81 applies only before x reaches 10, so
 			// the character cannot fall through the ground near the start of the run.
-			if (myTransform.position.x >= 10)
+			if (myTransform.position.x < 10)
 			{
-			}
-			else
-			{
-				if (myTransform.position.y >= -2.81f)
-				{
-				}
-				else
+				if (myTransform.position.y < -2.81f)
 				{
 					if (currentlevel == 0)
 					{
@@ -213,23 +207,14 @@ public class hypemanscript : MonoBehaviour
 			// Every level above 0 has its ground 15 units higher than the one before, so the floor
 			// is -2.81 + currentlevel * 15. For example, level 2 gives a floor of 27.19. Level 10
 			// is skipped and gets no floor clamp at all.
-			if (myTransform.position.y >= -2.81f + (currentlevel * 15))
+			if (myTransform.position.y < -2.81f + (currentlevel * 15))
 			{
-			}
-			else
-			{
-				if (currentlevel == 10)
-				{
-				}
-				else
+				if (currentlevel != 10)
 				{
 					// While groundswitch001 is set, which happens after a landing or on touching a
 					// "spikesupple" object, the floor snap is held off so the character is not
 					// pulled back down through the ground.
-					if (groundswitch001)
-					{
-					}
-					else
+					if (!groundswitch001)
 					{
 						if (isgrounded == false)
 						{
@@ -257,10 +242,7 @@ public class hypemanscript : MonoBehaviour
 		{
 			if (groundswitch001)
 			{
-				if (groundswitchtimer <= 0.2f)
-				{
-				}
-				else
+				if (groundswitchtimer > 0.2f)
 				{
 					groundswitch001 = false;
 					groundswitchtimer = 0;
@@ -275,10 +257,7 @@ public class hypemanscript : MonoBehaviour
 			if (this.intromenuscript.arrivedswitch == 1)
 			{
 				myTransform.position = new Vector3(-0.5f, myTransform.position.y, 0);
-				if (myTransform.position.y > 0.4f)
-				{
-				}
-				else
+				if (myTransform.position.y <= 0.4f)
 				{
 					myRigidbody2D.isKinematic = true;
 					menurigidflip = false;
@@ -314,17 +293,11 @@ public class hypemanscript : MonoBehaviour
 			{
 				if (dontflyup == 0)
 				{
-					if (myTransform.position.y <= -2.4f + levelcontroller.elevation)
-					{
-					}
-					else
+					if (myTransform.position.y > -2.4f + levelcontroller.elevation)
 					{
 						myTransform.position = new Vector3(myTransform.position.x, myTransform.position.y - 0.7f * Time.deltaTime, myTransform.position.z);
 					}
-					if (myTransform.position.y >= -2.4f + levelcontroller.elevation)
-					{
-					}
-					else
+					if (myTransform.position.y < -2.4f + levelcontroller.elevation)
 					{
 						myTransform.position = new Vector3(myTransform.position.x, myTransform.position.y + 0.7f * Time.deltaTime, myTransform.position.z);
 					}
@@ -333,17 +306,11 @@ public class hypemanscript : MonoBehaviour
 				{
 					if (goddude.activeSelf)
 					{
-						if (myTransform.position.y <= goddudescript.initialypos - 3.5f)
-						{
-						}
-						else
+						if (myTransform.position.y > goddudescript.initialypos - 3.5f)
 						{
 							myTransform.position = new Vector3(myTransform.position.x, myTransform.position.y - 0.7f * Time.deltaTime, myTransform.position.z);
 						}
-						if (myTransform.position.y >= goddudescript.initialypos - 3.5f)
-						{
-						}
-						else
+						if (myTransform.position.y < goddudescript.initialypos - 3.5f)
 						{
 							myTransform.position = new Vector3(myTransform.position.x, myTransform.position.y + 0.7f * Time.deltaTime, myTransform.position.z);
 						}
@@ -367,10 +334,7 @@ public class hypemanscript : MonoBehaviour
 		}
 		if (this.starmode == 1)
 		{
-			if (startimer < 10.8f)
-			{
-			}
-			else
+			if (startimer >= 10.8f)
 			{
 				this.starmode = 0;
 				starswitch = 0;
@@ -397,10 +361,7 @@ public class hypemanscript : MonoBehaviour
 		}
 		if (this.starmode == 2)
 		{
-			if (startimer < 0.8f)
-			{
-			}
-			else
+			if (startimer >= 0.8f)
 			{
 				this.starmode = 0;
 				starswitch = 0;
@@ -436,10 +397,7 @@ public class hypemanscript : MonoBehaviour
 		// tap on the left half of the screen. The 0.3 second timer keeps the tap that caused the
 		// stop from also clearing it.
 		if (tutorialswitch == 0)
-			if (myTransform.position.x < 15.7f)
-			{
-			}
-			else
+			if (myTransform.position.x >= 15.7f)
 			{
 				tutorialtimer = tutorialtimer + (Time.deltaTime);
 				startswitch = -1;
@@ -456,24 +414,15 @@ public class hypemanscript : MonoBehaviour
 				if (registry.character == 4)
 					GetComponent<Animator>().Play("idle_money");
 				music.Pause();
-				if (tutorialtimer <= 0.3f)
-				{
-				}
-				else
+				if (tutorialtimer > 0.3f)
 				{
 					if (Input.anyKeyDown)
 					{
-						if (Input.mousePosition.x >= Screen.width / 2)
-						{
-						}
-						else
+						if (Input.mousePosition.x < Screen.width / 2)
 						{
 							if (isgrounded)
 							{
-								if (ispunching)
-								{
-								}
-								else
+								if (!ispunching)
 								{
 									// The x position is snapped back to 15.7 so this step's x
 									// check does not fire again at once.
@@ -493,10 +442,7 @@ public class hypemanscript : MonoBehaviour
 		// Tutorial step two works the same way at x 23.1 but needs a tap on the right half.
 		// Finishing it saves tutorialswitch 2, so the tutorial never runs again.
 		if (tutorialswitch == 1)
-			if (myTransform.position.x < 23.1f)
-			{
-			}
-			else
+			if (myTransform.position.x >= 23.1f)
 			{
 				tutorialtimer = tutorialtimer + (Time.deltaTime);
 				startswitch = -1;
@@ -514,24 +460,15 @@ public class hypemanscript : MonoBehaviour
 				if (registry.character == 4)
 					GetComponent<Animator>().Play("idle_money");
 				music.Pause();
-				if (tutorialtimer <= 0.3f)
-				{
-				}
-				else
+				if (tutorialtimer > 0.3f)
 				{
 					if (Input.anyKeyDown)
 					{
-						if (Input.mousePosition.x <= Screen.width / 2)
-						{
-						}
-						else
+						if (Input.mousePosition.x > Screen.width / 2)
 						{
 							if (isgrounded)
 							{
-								if (ispunching)
-								{
-								}
-								else
+								if (!ispunching)
 								{
 									myTransform.position = new Vector3(23.1f, myTransform.position.y, myTransform.position.z);
 									tutorialtext1.SetActive(false);
@@ -552,10 +489,7 @@ public class hypemanscript : MonoBehaviour
 		if (ispunching)
 		{
 			punchcounter = punchcounter + (1 * Time.deltaTime);
-			if (punchcounter <= 0.2f)
-			{
-			}
-			else
+			if (punchcounter > 0.2f)
 			{
 				ispunching = false;
 			}
@@ -585,10 +519,7 @@ public class hypemanscript : MonoBehaviour
 			{
 				if (isgrounded)
 				{
-					if (ispunching)
-					{
-					}
-					else
+					if (!ispunching)
 					{
 						if (registry.character == 1)
 							GetComponent<Animator>().Play("walk");
@@ -602,10 +533,7 @@ public class hypemanscript : MonoBehaviour
 				}
 				if (isgrounded == false)
 				{
-					if (ispunching)
-					{
-					}
-					else
+					if (!ispunching)
 					{
 						if (registry.character == 1)
 							GetComponent<Animator>().Play("idle");
@@ -644,10 +572,7 @@ public class hypemanscript : MonoBehaviour
 			// past the last marked x adds one point. For example, a mark at x 20 gives a point
 			// once x passes 23.2.
 			delayx = delayx + (1 * Time.deltaTime);
-			if (delayx < 1)
-			{
-			}
-			else
+			if (delayx >= 1)
 			{
 				scoretext.text = scorescore.ToString();
 				if (xpositionswitch == 0)
@@ -657,10 +582,7 @@ public class hypemanscript : MonoBehaviour
 				}
 				if (xpositionswitch == 1)
 				{
-					if (myTransform.position.x <= xposition + 3.2f)
-					{
-					}
-					else
+					if (myTransform.position.x > xposition + 3.2f)
 					{
 						scorescore = scorescore + 1;
 						xpositionswitch = 0;
@@ -673,19 +595,13 @@ public class hypemanscript : MonoBehaviour
 		// tutorial halves use the same split.
 		if (Input.anyKeyDown)
 		{
-			if (Input.mousePosition.x >= Screen.width / 2)
-			{
-			}
-			else
+			if (Input.mousePosition.x < Screen.width / 2)
 			{
 				if (isgrounded)
 				{
 					if (startswitch == 1)
 					{
-						if (ispunching)
-						{
-						}
-						else
+						if (!ispunching)
 						{
 							if (this.starmode == 0)
 							{
@@ -698,19 +614,13 @@ public class hypemanscript : MonoBehaviour
 		}
 		if (Input.anyKeyDown)
 		{
-			if (Input.mousePosition.x <= Screen.width / 2)
-			{
-			}
-			else
+			if (Input.mousePosition.x > Screen.width / 2)
 			{
 				if (isgrounded)
 				{
 					if (startswitch == 1)
 					{
-						if (ispunching)
-						{
-						}
-						else
+						if (!ispunching)
 						{
 							if (this.starmode == 0)
 							{
@@ -763,10 +673,7 @@ public class hypemanscript : MonoBehaviour
 		cloudswitch = 0;
 		if (reviveanim == 2)
 		{
-			if (revivetimer < 1.6f)
-			{
-			}
-			else
+			if (revivetimer >= 1.6f)
 			{
 				reviveanim = 0;
 				HypemanRevive();
@@ -775,10 +682,7 @@ public class hypemanscript : MonoBehaviour
 		// On level 10, the bonus bird character's sprite shows past x 200 if it is not selected
 		// and not yet unlocked. Past x 207.5 the run stops and waits for a tap.
 		if (currentlevel == 10)
-			if (myTransform.position.x <= 200)
-			{
-			}
-			else
+			if (myTransform.position.x > 200)
 			{
 				if (birdsetendswitch == 0)
 				{
@@ -796,10 +700,7 @@ public class hypemanscript : MonoBehaviour
 				}
 			}
 		if (currentlevel == 10)
-			if (myTransform.position.x <= 207.5f)
-			{
-			}
-			else
+			if (myTransform.position.x > 207.5f)
 			{
 				if (birdsetendswitch == 0)
 				{
@@ -853,10 +754,7 @@ public class hypemanscript : MonoBehaviour
 			}
 		}
 		// After the wall has dropped 3 units below its stored height, a tap starts the run again.
-		if (spikewall.transform.position.y >= savebirdypos - 3)
-		{
-		}
-		else
+		if (spikewall.transform.position.y < savebirdypos - 3)
 		{
 			if (birdsetendswitch == 3)
 			{
@@ -906,10 +804,7 @@ public class hypemanscript : MonoBehaviour
 		GOD.afterlevel = currentlevel;
 		// The checkpoint height below goes by the score at death, before it is pulled back.
 		int diedscore = levelcontroller.levelscore;
-		if (camerascript.elevation == 0)
-		{
-		}
-		else
+		if (camerascript.elevation != 0)
 		{
 			camerascript.elevation = -2;
 			remember = 1;
@@ -924,10 +819,7 @@ public class hypemanscript : MonoBehaviour
 		if (levelcontroller.levelscore == 11 || levelcontroller.levelscore == 21 || levelcontroller.levelscore == 31 || levelcontroller.levelscore == 41 || levelcontroller.levelscore == 51)
 		{
 			levelcontroller.levelscore = levelcontroller.levelscore - 2;
-				if (levelcontroller.tiles == oldtiles)
-				{
-				}
-				else
+				if (levelcontroller.tiles != oldtiles)
 				{
 					levelcontroller.tiles = levelcontroller.tiles - 1;
 					tiles = tiles - 1;
@@ -938,10 +830,7 @@ public class hypemanscript : MonoBehaviour
 		if (levelcontroller.levelscore == 12 || levelcontroller.levelscore == 22 || levelcontroller.levelscore == 32 || levelcontroller.levelscore == 42 || levelcontroller.levelscore == 52)
 		{
 			levelcontroller.levelscore = levelcontroller.levelscore - 3;
-				if (levelcontroller.tiles == oldtiles)
-				{
-				}
-				else
+				if (levelcontroller.tiles != oldtiles)
 				{
 					levelcontroller.tiles = levelcontroller.tiles - 1;
 					tiles = tiles - 1;
@@ -1082,10 +971,7 @@ public class hypemanscript : MonoBehaviour
 	{
 		// startswitch 2 means dead, so contacts are ignored and HypemanDie cannot run again while
 		// the character is a ghost.
-		if (startswitch == 2)
-		{
-		}
-		else
+		if (startswitch != 2)
 		{
 			// The height on floor contact becomes the ground height that Update compares against
 			// to detect leaving the ground.

@@ -32,8 +32,7 @@ timer += 1*Time.deltaTime;
 if(
 hypemanscript.currentlevel == 10
 ) {
-if(hypeman.transform.position.y >= 140) {
-} else {
+if(hypeman.transform.position.y < 140) {
 hypemanscript.levelendswitch = 1;
 global::GOD.afterbird = 1;
 Application.LoadLevel("Main");
