@@ -174,27 +174,27 @@ yposition = hypemanscript.currentlevel*15;
 /// Sections spawn 15 units ahead of the player at a fixed height of level number times 15.
 /// </summary>
 public void SpawnStoryLevel1() {
-var level = Instantiate(storylevel1, new Vector3(hypeman.transform.position.x + 15, (float)15, 0), Quaternion.identity);
+var level = Instantiate(storylevel1, new Vector3(hypeman.transform.position.x + 15, 15, 0), Quaternion.identity);
 level.SetActive(true);
 }
 
 public void SpawnStoryLevel2() {
-var level = Instantiate(storylevel2, new Vector3(hypeman.transform.position.x + 15, (float)30, 0), Quaternion.identity);
+var level = Instantiate(storylevel2, new Vector3(hypeman.transform.position.x + 15, 30, 0), Quaternion.identity);
 level.SetActive(true);
 }
 
 public void SpawnStoryLevel3() {
-var level = Instantiate(storylevel3, new Vector3(hypeman.transform.position.x + 15, (float)45, 0), Quaternion.identity);
+var level = Instantiate(storylevel3, new Vector3(hypeman.transform.position.x + 15, 45, 0), Quaternion.identity);
 level.SetActive(true);
 }
 
 public void SpawnStoryLevel4() {
-var level = Instantiate(storylevel4, new Vector3(hypeman.transform.position.x + 15, (float)60, 0), Quaternion.identity);
+var level = Instantiate(storylevel4, new Vector3(hypeman.transform.position.x + 15, 60, 0), Quaternion.identity);
 level.SetActive(true);
 }
 
 public void SpawnStoryLevel5() {
-var level = Instantiate(storylevel5, new Vector3(hypeman.transform.position.x + 15, (float)75, 0), Quaternion.identity);
+var level = Instantiate(storylevel5, new Vector3(hypeman.transform.position.x + 15, 75, 0), Quaternion.identity);
 level.SetActive(true);
 }
 
