@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
