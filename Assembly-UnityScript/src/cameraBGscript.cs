@@ -782,14 +782,14 @@ public class cameraBGscript : MonoBehaviour
 					// uses (1, 1) with -34 to mirror this.
 					element_coinbanner.GetComponent<RectTransform>().anchorMin = new Vector2(1, 0);
 					element_coinbanner.GetComponent<RectTransform>().anchorMax = new Vector2(1, 0);
-					Vector2 anchoredPosition = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
-					anchoredPosition.y = 34;
-					element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
+					Vector2 coinbannerPosition = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
+					coinbannerPosition.y = 34;
+					element_coinbanner.GetComponent<RectTransform>().anchoredPosition = coinbannerPosition;
 					element_coinscore.GetComponent<RectTransform>().anchorMin = new Vector2(1, 0);
 					element_coinscore.GetComponent<RectTransform>().anchorMax = new Vector2(1, 0);
-					Vector2 anchoredPosition3 = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
-					anchoredPosition3.y = 30.6f;
-					element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
+					Vector2 coinscorePosition = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
+					coinscorePosition.y = 30.6f;
+					element_coinscore.GetComponent<RectTransform>().anchoredPosition = coinscorePosition;
 
 				}
 				else
@@ -802,14 +802,14 @@ public class cameraBGscript : MonoBehaviour
 					transform.rotation = rotation;
 					element_coinbanner.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
 					element_coinbanner.GetComponent<RectTransform>().anchorMax = new Vector2(1, 1);
-					Vector2 anchoredPosition = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
-					anchoredPosition.y = -34;
-					element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
+					Vector2 coinbannerPosition = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
+					coinbannerPosition.y = -34;
+					element_coinbanner.GetComponent<RectTransform>().anchoredPosition = coinbannerPosition;
 					element_coinscore.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
 					element_coinscore.GetComponent<RectTransform>().anchorMax = new Vector2(1, 1);
-					Vector2 anchoredPosition3 = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
-					anchoredPosition3.y = -36.4f;
-					element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
+					Vector2 coinscorePosition = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
+					coinscorePosition.y = -36.4f;
+					element_coinscore.GetComponent<RectTransform>().anchoredPosition = coinscorePosition;
 
 				}
 
@@ -830,27 +830,27 @@ public class cameraBGscript : MonoBehaviour
 				// corner.
 				element_extrabuttons.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
 				element_extrabuttons.GetComponent<RectTransform>().anchorMax = new Vector2(1, 1);
-				Vector2 anchoredPosition = element_extrabuttons.GetComponent<RectTransform>().anchoredPosition;
-				anchoredPosition.y = -34;
-				element_extrabuttons.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
+				Vector2 extrabuttonsPosition = element_extrabuttons.GetComponent<RectTransform>().anchoredPosition;
+				extrabuttonsPosition.y = -34;
+				element_extrabuttons.GetComponent<RectTransform>().anchoredPosition = extrabuttonsPosition;
 					
 				element_coinbanner.GetComponent<RectTransform>().anchorMin = new Vector2(1, 0);
 				element_coinbanner.GetComponent<RectTransform>().anchorMax = new Vector2(1, 0);
-				Vector2 anchoredPosition3 = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
-				anchoredPosition3.y = 34;
-				element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
+				Vector2 coinbannerPosition = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
+				coinbannerPosition.y = 34;
+				element_coinbanner.GetComponent<RectTransform>().anchoredPosition = coinbannerPosition;
 				element_coinscore.GetComponent<RectTransform>().anchorMin = new Vector2(1, 0);
 				element_coinscore.GetComponent<RectTransform>().anchorMax = new Vector2(1, 0);
-				Vector2 anchoredPosition5 = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
-				anchoredPosition5.y = 30.6f;
-				element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition5;
+				Vector2 coinscorePosition = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
+				coinscorePosition.y = 30.6f;
+				element_coinscore.GetComponent<RectTransform>().anchoredPosition = coinscorePosition;
 				// The score is centred horizontally by anchoring at x = 0.5, and placed 30 up from
 				// the bottom. The normal layout places it 30 down from the top.
 				element_score.GetComponent<RectTransform>().anchorMin = new Vector2(0.5f, 0);
 				element_score.GetComponent<RectTransform>().anchorMax = new Vector2(0.5f, 0);
-				Vector2 anchoredPosition7 = element_score.GetComponent<RectTransform>().anchoredPosition;
-				anchoredPosition7.y = 30;
-				element_score.GetComponent<RectTransform>().anchoredPosition = anchoredPosition7;
+				Vector2 scorePosition = element_score.GetComponent<RectTransform>().anchoredPosition;
+				scorePosition.y = 30;
+				element_score.GetComponent<RectTransform>().anchoredPosition = scorePosition;
 					
 
 			}
@@ -865,24 +865,24 @@ public class cameraBGscript : MonoBehaviour
 			transform.rotation = rotation;
 			element_coinbanner.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
 			element_coinbanner.GetComponent<RectTransform>().anchorMax = new Vector2(1, 1);
-			Vector2 anchoredPosition = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
-			anchoredPosition.y = -34;
-			element_coinbanner.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
+			Vector2 coinbannerPosition = element_coinbanner.GetComponent<RectTransform>().anchoredPosition;
+			coinbannerPosition.y = -34;
+			element_coinbanner.GetComponent<RectTransform>().anchoredPosition = coinbannerPosition;
 			element_extrabuttons.GetComponent<RectTransform>().anchorMin = new Vector2(1, 0);
 			element_extrabuttons.GetComponent<RectTransform>().anchorMax = new Vector2(1, 0);
-			Vector2 anchoredPosition3 = element_extrabuttons.GetComponent<RectTransform>().anchoredPosition;
-			anchoredPosition3.y = 38;
-			element_extrabuttons.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
+			Vector2 extrabuttonsPosition = element_extrabuttons.GetComponent<RectTransform>().anchoredPosition;
+			extrabuttonsPosition.y = 38;
+			element_extrabuttons.GetComponent<RectTransform>().anchoredPosition = extrabuttonsPosition;
 			element_coinscore.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
 			element_coinscore.GetComponent<RectTransform>().anchorMax = new Vector2(1, 1);
-			Vector2 anchoredPosition5 = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
-			anchoredPosition5.y = -36.4f;
-			element_coinscore.GetComponent<RectTransform>().anchoredPosition = anchoredPosition5;
+			Vector2 coinscorePosition = element_coinscore.GetComponent<RectTransform>().anchoredPosition;
+			coinscorePosition.y = -36.4f;
+			element_coinscore.GetComponent<RectTransform>().anchoredPosition = coinscorePosition;
 			element_score.GetComponent<RectTransform>().anchorMin = new Vector2(0.5f, 1);
 			element_score.GetComponent<RectTransform>().anchorMax = new Vector2(0.5f, 1);
-			Vector2 anchoredPosition7 = element_score.GetComponent<RectTransform>().anchoredPosition;
-			anchoredPosition7.y = -30;
-			element_score.GetComponent<RectTransform>().anchoredPosition = anchoredPosition7;
+			Vector2 scorePosition = element_score.GetComponent<RectTransform>().anchoredPosition;
+			scorePosition.y = -30;
+			element_score.GetComponent<RectTransform>().anchoredPosition = scorePosition;
 		}
     }
 	/// <summary>
