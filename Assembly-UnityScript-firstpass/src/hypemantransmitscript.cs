@@ -10,10 +10,6 @@ public partial class hypemantransmitscript : UnityEngine.MonoBehaviour {
         canrestore = 1;
     }
     
-    static hypemantransmitscript()
-    {
-    }
-    
     public virtual void Start()
     {
     }

@@ -5,10 +5,6 @@ using UnityEngine.UI;
 [Serializable]
 public class extraclouds2 : MonoBehaviour
 {
-	public extraclouds2()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}
@@ -43,10 +39,6 @@ public class kometsanscript : MonoBehaviour
 
 	public int flipswitch;
 
-	public kometsanscript()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}
@@ -80,10 +72,6 @@ public class shipscript : MonoBehaviour
 	public float storey;
 
 	public intromenuscript intromenuscript;
-
-	public shipscript()
-	{
-	}
 
 	public virtual void Start()
 	{
@@ -124,10 +112,6 @@ public class yendorscript : MonoBehaviour
 	public float storey;
 
 	public intromenuscript intromenuscript;
-
-	public yendorscript()
-	{
-	}
 
 	public virtual void Start()
 	{
